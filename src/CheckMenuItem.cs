@@ -1,0 +1,19 @@
+using System.ComponentModel;
+using System.Web.UI;
+
+using Ext.Net;
+
+using Meta = Ext.Net.MetaAttribute;
+
+namespace VALRELIO.Runtime.WebControls
+{
+    /// <summary>
+    /// Check menu item kept out of the toolbox; it lives inside a menu.
+    /// </summary>
+    [Description(" ")]
+    [Meta]
+    [ToolboxItem(false)]
+    public class CheckMenuItem : Ext.Net.CheckMenuItem
+    {
+    }
+}

@@ -1,0 +1,17 @@
+using System.ComponentModel;
+
+using Ext.Net;
+
+using Meta = Ext.Net.MetaAttribute;
+
+namespace VALRELIO.Runtime.WebControls
+{
+    /// <summary>
+    /// Grouping view wrapper, marked with Meta for the designer.
+    /// </summary>
+    [Description(" ")]
+    [Meta]
+    public class GroupingView : Ext.Net.GroupingView
+    {
+    }
+}

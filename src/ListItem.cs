@@ -1,0 +1,14 @@
+using System.ComponentModel;
+using Ext.Net;
+
+namespace VALRELIO.Runtime.WebControls
+{
+    /// <summary>
+    /// List item wrapper marked with Meta so the designer can read its metadata.
+    /// </summary>
+    [Description(" ")]
+    [Meta]
+    public class ListItem : Ext.Net.ListItem
+    {
+    }
+}

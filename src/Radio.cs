@@ -1,0 +1,29 @@
+using System.ComponentModel;
+using System.Drawing;
+using System.Web.UI;
+
+using Ext.Net;
+
+using Meta = Ext.Net.MetaAttribute;
+
+namespace VALRELIO.Runtime.WebControls
+{
+    /// <summary>
+    /// Represents the Ext.Net.Radio control.
+    /// </summary>
+    [Description(" ")]
+    [Meta]
+    [ToolboxData("<{0}:Radio runat=\"server\" />")]
+    [ToolboxBitmap(typeof(VALRELIO.Runtime.WebControls.Radio), "Build.Resourecs.ToolboxIcons.Radio.bmp")]
+    [ParseChildren(true)]
+    [PersistChildren(false)]
+    [DefaultProperty("Text")]
+    [DefaultEvent("CheckedChanged")]
+    [ValidationProperty("Text")]
+    [ControlValueProperty("Checked")]
+    [Designer(typeof(RadioDesigner))]
+    [SupportsEventValidation()]
+    public class Radio : Ext.Net.Radio
+    {
+    }
+}
