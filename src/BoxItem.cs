@@ -4,7 +4,6 @@ using System.Web.UI;
 
 using Ext.Net;
 
-using Meta = Ext.Net.MetaAttribute;
 
 namespace VALRELIO.Runtime.WebControls
 {

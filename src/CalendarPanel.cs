@@ -5,7 +5,6 @@ using System.Xml.Serialization;
 using System.Drawing;
 
 using Ext.Net;
-using Ext.Net.Design;
 using Newtonsoft.Json;
 using VALRELIO.Runtime.Metadata;
 

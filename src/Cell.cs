@@ -3,7 +3,6 @@ using System.Diagnostics.CodeAnalysis;
 
 using Ext.Net;
 
-using Meta = Ext.Net.MetaAttribute;
 
 namespace VALRELIO.Runtime.WebControls
 {

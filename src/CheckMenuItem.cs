@@ -3,7 +3,6 @@ using System.Web.UI;
 
 using Ext.Net;
 
-using Meta = Ext.Net.MetaAttribute;
 
 namespace VALRELIO.Runtime.WebControls
 {

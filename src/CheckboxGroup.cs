@@ -7,8 +7,6 @@ using System.Web.UI;
 using System.Web.UI.HtmlControls;
 using System.Web.UI.WebControls;
 using Ext.Net;
-using Ext.Net.MVC;
-using VALRELIO.Runtime.EnumCommon;
 using VALRELIO.Runtime.WebUI;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Converters;

@@ -8,8 +8,6 @@ using System.Web.UI.HtmlControls;
 using System.Web.UI.WebControls;
 using System.Xml.Serialization;
 using Ext.Net;
-using Ext.Net.MVC;
-using VALRELIO.Runtime.EnumCommon;
 using VALRELIO.Runtime.WebUI;
 using Newtonsoft.Json;
 

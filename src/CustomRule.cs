@@ -7,7 +7,6 @@ using Ext.Net;
 using Newtonsoft.Json;
 using VALRELIO.Runtime.WebUI;
 using VALRELIO.Runtime.Metadata;
-using Ext.Net.Design;
 
 namespace VALRELIO.Runtime.WebControls
 {

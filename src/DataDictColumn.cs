@@ -7,7 +7,6 @@ using System.Web.UI.HtmlControls;
 using System.Web.UI.WebControls;
 using System.Xml.Serialization;
 using Ext.Net;
-using Ext.Net.MVC;
 using VALRELIO.Runtime.WebUI;
 using Newtonsoft.Json;
 using Ext.Net.Utilities;

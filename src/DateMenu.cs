@@ -2,7 +2,6 @@ using System.ComponentModel;
 
 using Ext.Net;
 
-using Meta = Ext.Net.MetaAttribute;
 
 namespace VALRELIO.Runtime.WebControls
 {

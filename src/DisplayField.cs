@@ -5,13 +5,11 @@ using System.Web.UI;
 using System.Web.UI.HtmlControls;
 using System.Web.UI.WebControls;
 using Ext.Net;
-using Ext.Net.MVC;
 using VALRELIO.Runtime.WebUI;
 using Newtonsoft.Json;
 using System.ComponentModel;
 using System.Xml.Serialization;
 using System.ComponentModel.Design;
-using VALRELIO.Runtime.WebUI.Set_VALRELIO.Entity;
 using Ext.Net.Utilities;
 
 namespace VALRELIO.Runtime.WebControls

@@ -1,4 +1,6 @@
 using System.ComponentModel;
+using System.Drawing;
+using System.Web.UI;
 using VALRELIO.Runtime.WebControls;
 using Ext.Net;
 using Newtonsoft.Json;

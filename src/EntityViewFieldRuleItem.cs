@@ -6,7 +6,6 @@ using Newtonsoft.Json;
 using System.Xml.Serialization;
 
 using VALRELIO.Runtime.Metadata;
-using Ext.Net.Design;
 
 namespace VALRELIO.Runtime.WebControls
 {

@@ -4,7 +4,6 @@ using System.Drawing.Design;
 using System.Xml.Serialization;
 
 using Ext.Net;
-using Ext.Net.Design;
 using Newtonsoft.Json;
 using VALRELIO.Runtime.Metadata;
 

@@ -10,5 +10,12 @@ namespace VALRELIO.Runtime.WebControls
     [Meta]
     public class ListItem : Ext.Net.ListItem
     {
+        public ListItem()
+        {
+        }
+
+        public ListItem(string text, string value) : base(text, value)
+        {
+        }
     }
 }

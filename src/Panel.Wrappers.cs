@@ -72,6 +72,14 @@ namespace VALRELIO.Runtime.WebControls
 	}
 
 	[Description(" ")]
+	[Designer(typeof(EmptyDesigner))]
+	[Meta]
+	[ToolboxData("<{0}:TabPanel runat=\"server\" Height=\"300\"><Items></Items></{0}:TabPanel>")]
+	public class TabPanel : Ext.Net.TabPanel
+	{
+	}
+
+	[Description(" ")]
 	[ToolboxBitmap(typeof(ProgressBar), "Build.Resources.ToolboxIcons.ProgressBar.bmp")]
 	[Designer(typeof(EmptyDesigner))]
 	[Meta]

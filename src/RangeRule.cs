@@ -4,7 +4,6 @@ using System.Xml.Serialization;
 using Ext.Net;
 using Newtonsoft.Json;
 using VALRELIO.Runtime.Metadata;
-using Ext.Net.Design;
 
 namespace VALRELIO.Runtime.WebControls
 {

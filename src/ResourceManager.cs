@@ -814,7 +814,7 @@ namespace VALRELIO.Runtime.WebControls
 
             if (manager is Ext.Net.ResourceManagerProxy)
             {
-                rm = this.ResourceManager;
+                rm = Ext.Net.ResourceManager.GetInstance(this.Page);
             }
 
             if (rm is ResourceManager)

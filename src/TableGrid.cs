@@ -5,7 +5,6 @@ using Ext.Net;
 
 using Parameter = Ext.Net.Parameter;
 using ConfigOption = Ext.Net.ConfigOptionAttribute;
-using Meta = Ext.Net.MetaAttribute;
 
 namespace VALRELIO.Runtime.WebControls
 {

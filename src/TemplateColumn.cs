@@ -4,7 +4,6 @@ using System.Web.UI;
 
 using Ext.Net;
 
-using ConfigOption = Ext.Net.ConfigOptionAttribute;
 using Parameter = Ext.Net.Parameter;
 
 namespace VALRELIO.Runtime.WebControls

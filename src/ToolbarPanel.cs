@@ -1,4 +1,5 @@
 using System.ComponentModel;
+using System.Web.UI;
 
 using Ext.Net;
 using System.Drawing;

@@ -1,7 +1,6 @@
 using System.ComponentModel;
 using System.Drawing.Design;
 using Ext.Net;
-using Ext.Net.Design;
 using VALRELIO.Runtime.Metadata;
 
 namespace VALRELIO.Runtime.WebControls

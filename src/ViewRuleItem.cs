@@ -4,7 +4,6 @@ using Newtonsoft.Json;
 using Ext.Net;
 using System.Drawing.Design;
 using System.Xml.Serialization;
-using Ext.Net.Design;
 
 namespace VALRELIO.Runtime.WebControls
 {

@@ -7,7 +7,6 @@ namespace VALRELIO.Runtime.WebControls
     using Ext.Net;
     using System.Drawing;
 
-    using Config = Ext.Net.Config;
     using DefaultProperty = System.ComponentModel.DefaultPropertyAttribute;
 
     [Meta]
