@@ -139,6 +139,14 @@ namespace Ext.Net
     public partial class ColumnBase
     {
         private EditorCollection editor;
+        private Renderer renderer;
+
+        [ConfigOption(typeof(RendererJsonConverter))]
+        [PersistenceMode(PersistenceMode.InnerProperty)]
+        public Renderer Renderer
+        {
+            get { return this.renderer ?? (this.renderer = new Renderer()); }
+        }
 
         [Browsable(false)]
         public virtual string XType
@@ -213,6 +221,14 @@ namespace Ext.Net
     public partial class ComboBoxBase
     {
         private ListItemCollection<ListItem> items;
+        private ComboBoxListeners listeners;
+
+        [ConfigOption("listeners", JsonMode.Object)]
+        [PersistenceMode(PersistenceMode.InnerProperty)]
+        public ComboBoxListeners Listeners
+        {
+            get { return this.listeners ?? (this.listeners = new ComboBoxListeners()); }
+        }
 
         [PersistenceMode(PersistenceMode.InnerProperty)]
         public ListItemCollection<ListItem> Items
@@ -276,6 +292,17 @@ namespace Ext.Net
         {
             get { return (int?)this.ViewState["PageSize"] ?? 20; }
             set { this.ViewState["PageSize"] = value; }
+        }
+    }
+
+    public partial class ButtonBase
+    {
+        [ConfigOption]
+        [DefaultValue("")]
+        public string Text
+        {
+            get { return (string)this.ViewState["Text"] ?? ""; }
+            set { this.ViewState["Text"] = value; }
         }
     }
 

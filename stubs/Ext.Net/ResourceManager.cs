@@ -350,6 +350,7 @@ namespace Ext.Net
         public virtual string DirectEventUrl { get; set; }
 
         [ConfigOption("url")]
+        [DefaultValue("")]
         protected virtual string DirectEventUrlProxy
         {
             get { return this.DirectEventUrl; }
@@ -415,9 +416,9 @@ namespace Ext.Net
             get { return new List<ResourcePlaceHolder>(); }
         }
 
-        protected virtual List<ResourceItem> Resources
+        protected override List<ResourceItem> Resources
         {
-            get { return new List<ResourceItem>(); }
+            get { return base.Resources; }
         }
 
         /// <summary>The culture key of the page, such as en_US.</summary>
@@ -503,7 +504,7 @@ namespace Ext.Net
         {
             if (this.CleanResourceUrl && ResourceHandler.HasHandler())
             {
-                return this.ResolveUrl("~/extjs/" + resourceName.Replace("Ext.Net.Build.Ext.Net.", "").Replace('.', '/') + "/ext.axd");
+                return this.ResolveUrl("~/extjs/" + Utilities.StringUtils.ReplaceLastInstanceOf(resourceName.Replace("Ext.Net.Build.Ext.Net.", "").Replace('.', '/'), "/", "-") + "/ext.axd");
             }
 
             return HttpUtility.HtmlAttributeEncode(this.Page.ClientScript.GetWebResourceUrl(type, resourceName));
