@@ -538,7 +538,79 @@ namespace Ext.Net
         public ParameterMode Mode { get; private set; }
     }
 
-    public partial class TabPanel
+    /// <summary>A container writes its items inside its own config; they join its children for the page life cycle.</summary>
+    public partial class ContainerBase : IItems
     {
+        private ItemsCollection<Component> items;
+
+        [PersistenceMode(PersistenceMode.InnerProperty)]
+        public ItemsCollection<Component> Items
+        {
+            get
+            {
+                if (this.items == null)
+                {
+                    this.items = new ItemsCollection<Component>();
+                    this.items.AfterItemAdd += item => this.Controls.Add(item);
+                    this.items.AfterItemRemove += item => this.Controls.Remove(item);
+                }
+
+                return this.items;
+            }
+        }
+
+        System.Collections.IList IItems.ItemsList
+        {
+            get { return this.Items; }
+        }
+
+        [ConfigOption]
+        [DefaultValue("")]
+        public string Layout
+        {
+            get { return (string)this.ViewState["Layout"] ?? ""; }
+            set { this.ViewState["Layout"] = value; }
+        }
+
+        public override ConfigOptionsCollection ConfigOptions
+        {
+            get
+            {
+                ConfigOptionsCollection options = base.ConfigOptions;
+                options.Add("items", new ConfigOption("items", new SerializationOptions("items", typeof(ItemCollectionJsonConverter)), null, this.Items));
+                return options;
+            }
+        }
+    }
+
+    public partial class BoxComponent
+    {
+        /// <summary>Width and Height in pixels; a percentage is written as text.</summary>
+        public override ConfigOptionsCollection ConfigOptions
+        {
+            get
+            {
+                ConfigOptionsCollection options = base.ConfigOptions;
+                options.Add("width", new ConfigOption("width", new SerializationOptions("width"), null, SizeOf(this.Width)));
+                options.Add("height", new ConfigOption("height", new SerializationOptions("height"), null, SizeOf(this.Height)));
+                return options;
+            }
+        }
+
+        private static object SizeOf(System.Web.UI.WebControls.Unit unit)
+        {
+            return unit.IsEmpty ? null : unit.Type == System.Web.UI.WebControls.UnitType.Pixel ? (object)(int)unit.Value : unit.ToString();
+        }
+    }
+
+    public partial class PanelBase
+    {
+        [ConfigOption]
+        [DefaultValue("")]
+        public string Title
+        {
+            get { return (string)this.ViewState["Title"] ?? ""; }
+            set { this.ViewState["Title"] = value; }
+        }
     }
 }
