@@ -32,7 +32,7 @@ namespace VALRELIO.Runtime.WebControls
     public class ResourceManager : Ext.Net.ResourceManager
     {
         private string valrelioCacheBuster = "";
-        private string bizComp = string.Empty;
+        private string bizComp;
         private InsertOrderedDictionary<string, string> dataSourceTypeBag = new InsertOrderedDictionary<string, string>();
 
         private List<string> delayClientInitIDList = new List<string>();
@@ -720,14 +720,14 @@ namespace VALRELIO.Runtime.WebControls
             var regRelative = new Regex(@"\.\./");
             var regroate = new Regex("/");
             string replace = regRelative.Replace(relativeFileName, "");
-            string s = regroate.Replace(replace, @"\");
+            string s = regroate.Replace(replace, Path.DirectorySeparatorChar.ToString());
 
             int len = relativeFileName.Length - s.Length;
             if (len > 0)
             {
                 for (int i = 0; i < len / 3; i++)
                 {
-                    path = path.Substring(0, path.LastIndexOf(@"\"));
+                    path = path.Substring(0, path.LastIndexOf(Path.DirectorySeparatorChar));
                 }
             }
 

@@ -30,7 +30,9 @@ namespace VALRELIO.Runtime.WebControls.Tests
         public static Response Render(string pageName, string markup, string query = "", params string[] headers)
         {
             Start();
-            File.WriteAllText(Path.Combine(siteDir, pageName), markup);
+            string path = Path.Combine(siteDir, pageName);
+            Directory.CreateDirectory(Path.GetDirectoryName(path));
+            File.WriteAllText(path, markup);
             return Request(pageName, query, headers);
         }
 
@@ -103,8 +105,12 @@ namespace VALRELIO.Runtime.WebControls.Tests
         {
             private readonly Dictionary<string, string> headers = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase);
 
+            private readonly string page;
+
             public PageRequest(string page, string query, TextWriter output, string[] headers) : base(page, query, output)
             {
+                this.page = page;
+
                 foreach (string header in headers)
                 {
                     int colon = header.IndexOf(':');
@@ -113,6 +119,27 @@ namespace VALRELIO.Runtime.WebControls.Tests
             }
 
             public Response Response { get; } = new Response { Status = 200 };
+
+            // A page in a sub-folder is a file path, not a path with extra path info.
+            public override string GetUriPath()
+            {
+                return "/" + this.page;
+            }
+
+            public override string GetFilePath()
+            {
+                return "/" + this.page;
+            }
+
+            public override string GetPathInfo()
+            {
+                return "";
+            }
+
+            public override string GetFilePathTranslated()
+            {
+                return Path.Combine(HttpRuntime.AppDomainAppPath, this.page);
+            }
 
             public override string GetKnownRequestHeader(int index)
             {
