@@ -37,7 +37,7 @@ namespace VALRELIO.Runtime.WebControls
         {
             // Index 0 holds the lower-bound text, index 1 the upper; a side that is ignored stays
             // empty.
-            string[] retVal = new string[2];
+            string[] retVal = { "", "" };
 
             // With both ends active, each side gets its own half, for example lower 1 Include and
             // upper 10 Exclude give "1<=" and "<10".
