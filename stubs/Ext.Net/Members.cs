@@ -141,9 +141,10 @@ namespace Ext.Net
         private EditorCollection editor;
         private Renderer renderer;
 
+        /// <summary>Not public: Mono's page parser cannot choose between it and the Renderer that the product's columns declare.</summary>
         [ConfigOption(typeof(RendererJsonConverter))]
         [PersistenceMode(PersistenceMode.InnerProperty)]
-        public Renderer Renderer
+        protected Renderer Renderer
         {
             get { return this.renderer ?? (this.renderer = new Renderer()); }
         }
@@ -457,7 +458,7 @@ namespace Ext.Net
             get
             {
                 ConfigOptionsCollection options = base.ConfigOptions;
-                options.Add("store", new ConfigOption("store", new SerializationOptions("store"), null, this.Store.Primary ?? (object)this.StoreID));
+                options.Add("store", new ConfigOption("store", new SerializationOptions("store"), "", this.Store.Primary ?? (object)this.StoreID));
                 options.Add("columns", new ConfigOption("columns", new SerializationOptions("columns"), null, this.ColumnModel.Columns));
                 return options;
             }
