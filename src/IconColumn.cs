@@ -116,7 +116,7 @@ namespace VALRELIO.Runtime.WebControls
             {
                 // Each read also pushes the icons into the first editor; that editor must be an
                 // IconCombo, or the cast yields null and the assignment throws.
-                DisplayIcons icons = (this.ViewState["DisplayIcons"] == null) ? null : (this.ViewState["DisplayIcons"] as DisplayIcons);
+                DisplayIcons icons = (DisplayIcons)(this.ViewState["DisplayIcons"] ?? (this.ViewState["DisplayIcons"] = new DisplayIcons()));
                 // Column and cell editor show the same icon set because of this copy.
                 if (this.Editor.Count > 0)
                 {
