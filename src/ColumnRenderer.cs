@@ -48,10 +48,13 @@ public class ColumnRenderer : Renderer
   /// <summary>
   /// Fn must not be null, because StartsWith is called on it. Take Fn "fmt" and ArgValues "2": the
   /// wrapper calls fmt(2) and uses the result as the renderer if it is a function. Otherwise it
-  /// returns fmt(v, metadata, record, rowIndex, colIndex, store, 2).
+  /// returns fmt(v, metadata, record, rowIndex, colIndex, store, 2). Without Fn the base gives the
+  /// Handler, or nothing.
   /// </summary>
   public override string ToConfigString()
   {
+    if (Fn.Length == 0)
+      return base.ToConfigString();
     StringBuilder sb = new StringBuilder();
     if (!Fn.StartsWith("'") && !Fn.Trim().EndsWith("'"))
     {
