@@ -15,6 +15,17 @@ namespace VALRELIO.Runtime.WebControls
     {
         private ColumnRenderer renderer;
 
+        /// <summary>Sends this Renderer in place of the hidden base one.</summary>
+        public override ConfigOptionsCollection ConfigOptions
+        {
+            get
+            {
+                ConfigOptionsCollection options = base.ConfigOptions;
+                options.Add("renderer", new ConfigOption("renderer", new SerializationOptions(typeof(RendererJsonConverter)), null, this.Renderer));
+                return options;
+            }
+        }
+
         [Category("2. ValrelioColumn")]
         [DefaultValue(null)]
         [Description("(optional) A function used to generate HTML markup for a cell given the ValrelioColumn's data value. If not specified, the default renderer uses the raw data value.")]

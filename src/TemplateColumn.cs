@@ -20,6 +20,17 @@ namespace VALRELIO.Runtime.WebControls
         /// </summary>
         private ColumnRenderer renderer;
 
+        /// <summary>Sends this Renderer in place of the hidden base one.</summary>
+        public override ConfigOptionsCollection ConfigOptions
+        {
+            get
+            {
+                ConfigOptionsCollection options = base.ConfigOptions;
+                options.Add("renderer", new ConfigOption("renderer", new SerializationOptions(typeof(RendererJsonConverter)), null, this.Renderer));
+                return options;
+            }
+        }
+
         /// <summary>
         /// Get or sets an custom renderer object.
         /// </summary>
@@ -37,8 +48,7 @@ namespace VALRELIO.Runtime.WebControls
             // first.
             get
             {
-                // Created lazily, so a column whose renderer is never read carries no renderer
-                // object.
+                // Created on first read; ConfigOptions reads it.
                 if (renderer == null)
                 {
                     renderer = new ColumnRenderer();
