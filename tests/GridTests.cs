@@ -1,0 +1,69 @@
+using Xunit;
+
+namespace VALRELIO.Runtime.WebControls.Tests
+{
+    /// <summary>Job 13: grid columns, the column renderer, tree panels and the tree grid in the init script.</summary>
+    public class GridTests
+    {
+        private const string Head = "<%@ Page Language=\"C#\" %>\n<html><head runat=\"server\"><title>t</title></head><body><form runat=\"server\">\n<v:ResourceManager runat=\"server\" />\n";
+        private const string Foot = "\n</form></body></html>";
+
+        [Fact]
+        public void ColumnsTreeAndTreeGridGiveTheirConfig()
+        {
+            string page = PageHost.Render("GridsColumns.aspx", Head + @"
+<v:TreeGridPanel ID=""Orders"" runat=""server"" DataSource=""Orders"" MasterColumnID=""Title"" KeyField=""Id"" SelectMode=""Checkbox"">
+  <ColumnModel><Columns>
+    <v:TextColumn DataIndex=""Title"" SummaryType=""Count""><Editor><v:TextField runat=""server"" /></Editor></v:TextColumn>
+    <v:DateColumn DataIndex=""Created"" DateFormat=""Y-m-d"" />
+    <v:EnumColumn DataIndex=""Status"" I18N=""true"" />
+    <v:DataDictColumn DataIndex=""Region"" DictID=""Region"" DisplayField=""value"" />
+    <v:IconColumn DataIndex=""Kind"" Align=""Center"" DisplayType=""Text""><DisplayIcons><v:DisplayIcon Key=""a"" Icon=""Add"" /></DisplayIcons></v:IconColumn>
+    <v:ProgressColumn DataIndex=""Done"" DecimalPrecision=""1""><Listeners><BeforeRender Handler=""return 1;"" /></Listeners></v:ProgressColumn>
+    <v:MemoColumn DataIndex=""Note"" BrowseType=""Html"" />
+    <v:ColorColumn DataIndex=""Color"" />
+    <v:ExpressionColumn DataIndex=""Sum"" Expression=""a+b"" />
+    <v:CustomColumn DataIndex=""Price"" Format=""0.00"" />
+    <v:ImageCommandColumn />
+  </Columns></ColumnModel>
+</v:TreeGridPanel>
+<v:TreePanel ID=""Tree"" runat=""server"" DataSource=""Regions"" KeyField=""Key"" ParentKeyField=""Parent"" LeafIcon=""Page"" BranchIconCls=""folder"">
+  <IconItems><v:IconItem Type=""x"" Icon=""Add"" /></IconItems>
+  <Listeners><InitLoader Handler=""tree.load();"" /></Listeners>
+</v:TreePanel>" + Foot).Body;
+
+            foreach (string config in new[]
+            {
+                "new Ext.ux.treegrid.ValrelioTreeGridPanel({id:\"Orders\",xtype:\"gtptreegridpanel\",columnPlugins:[10],columns:[{dataIndex:\"Title\",xtype:\"textcolumn\",editor:{xtype:\"textfield\",dataIndex:\"Title\"},summaryType:\"count\"},",
+                "{dataIndex:\"Created\",xtype:\"datecolumn\",dateFormat:\"Y-m-d\"},{dataIndex:\"Status\",xtype:\"enumcolumn\",i18n:true},{dataIndex:\"Region\",xtype:\"datadictcolumn\",displayField:\"value\",dictID:\"Region\"},",
+                "{dataIndex:\"Kind\",xtype:\"iconcolumn\",align:\"Center\",displayType:\"Text\",displayIcons:[{key:\"a\",iconCls:\"icon-add\"}]},",
+                "{dataIndex:\"Done\",xtype:\"progresscolumn\",decimalPrecision:1,listeners:{beforerender:function(data){return 1;}}},{dataIndex:\"Note\",xtype:\"memocolumn\",browseType:\"Html\"},",
+                "{dataIndex:\"Color\",xtype:\"colorcolumn\"},{dataIndex:\"Sum\",xtype:\"expressioncolumn\",expression:\"a+b\"},{dataIndex:\"Price\",xtype:\"customcolumn\",format:\"0.00\"},{xtype:\"imagecommandcolumn\"}],",
+                "dataSource:\"Orders\",masterColumnID:\"Title\",keyField:\"Id\",selectMode:\"Checkbox\"});",
+                "new Ext.ux.tree.ValrelioTreePanel({id:\"Tree\",xtype:\"gtptreepanel\",leafIconCls:\"icon-page\",branchIconCls:\"folder\",dataSource:\"Regions\",keyField:\"Key\",parentKeyField:\"Parent\",iconItems:[{type:\"x\",iconCls:\"icon-add\"}],listeners:{initloader:function(tree){tree.load();}}});"
+            })
+            {
+                Assert.Contains(config, page);
+            }
+        }
+
+        [Fact]
+        public void ColumnRendererWrapsItsFunction()
+        {
+            string page = PageHost.Render("GridsRenderers.aspx", Head + @"
+<v:TreeGridPanel ID=""Grid"" runat=""server""><ColumnModel><Columns>
+  <v:Column DataIndex=""a""><Renderer Fn=""plain"" /></v:Column>
+  <v:TemplateColumn DataIndex=""b""><Renderer Handler=""return value;"" /></v:TemplateColumn>
+  <v:TextColumn DataIndex=""c""><Renderer Fn=""withArgs"" ArgValues=""2,'x'"" /></v:TextColumn>
+  <v:TextColumn DataIndex=""d""><Renderer Fn=""scoped"" Scope=""grid"" /></v:TextColumn>
+  <v:TextColumn DataIndex=""e""><Renderer Fn=""'usMoney'"" /></v:TextColumn>
+</Columns></ColumnModel></v:TreeGridPanel>" + Foot).Body;
+
+            Assert.Contains("columns:[{renderer:function(v,metadata, record, rowIndex, colIndex, store){ return plain(v,metadata, record, rowIndex, colIndex, store);},dataIndex:\"a\"},"
+                + "{renderer:function(value,metadata,record,rowIndex,colIndex,store){return value;},dataIndex:\"b\"},"
+                + "{renderer:function(v,metadata, record, rowIndex, colIndex, store){ var retVal=null; retVal=withArgs(2,'x');if(Ext.isFunction(retVal)){ return retVal.call(this,v,metadata, record, rowIndex, colIndex, store); }else{ return withArgs(v,metadata, record, rowIndex, colIndex, store,2,'x');}},dataIndex:\"c\",xtype:\"textcolumn\"},"
+                + "{renderer:{fn:function(v,metadata, record, rowIndex, colIndex, store){ return scoped(v,metadata, record, rowIndex, colIndex, store);},scope:grid},dataIndex:\"d\",xtype:\"textcolumn\"},"
+                + "{renderer:'usMoney',dataIndex:\"e\",xtype:\"textcolumn\"}]", page);
+        }
+    }
+}
