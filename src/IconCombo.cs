@@ -149,12 +149,15 @@ namespace VALRELIO.Runtime.WebControls
         {
             get
             {
-                // Unset returns null, and the config builder then leaves displayIcons out.
+                // Created on first read, so markup can add the icons; an empty list is left out of
+                // the config. The list comes from markup, so it is not kept in the saved state.
                 if (this.ViewState["DisplayIcons"] != null)
                 {
                     return this.ViewState["DisplayIcons"] as DisplayIcons;
                 }
-                return null;
+                this.ViewState["DisplayIcons"] = new DisplayIcons();
+                this.ViewState.SetItemDirty("DisplayIcons", false);
+                return this.ViewState["DisplayIcons"] as DisplayIcons;
             }
             set
             {
