@@ -18,15 +18,15 @@ namespace VALRELIO.Runtime.WebControls
     {
         #region ComboBox
         /// <summary>
-        /// Hides the base Editable with its own default of false, so the field only responds to the
-        /// trigger unless set; the description text still says true.
+        /// Overrides the base Editable with its own default of false, so the field only responds to
+        /// the trigger unless set; the description text still says true.
         /// </summary>
         [DefaultValue(false), Category("6. ComboBox"), Bindable(true)]
         [Description("False to prevent the user from typing text directly into the field, the field will only respond to a click on the trigger to set the value. (defaults to true).")]
         [ConfigOption]
         [DirectEventUpdate(MethodName = "SetEditable")]
         [Meta]
-        public bool Editable
+        public override bool Editable
         {
             get
             {
