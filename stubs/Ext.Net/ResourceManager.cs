@@ -531,10 +531,13 @@ namespace Ext.Net
                 styles.AppendFormat(format, this.GetThemeUrl(this.Theme));
             }
 
+            List<string> linked = new List<string>();
+
             foreach (ResourceItem item in this.pageResources)
             {
-                if (item is ClientStyleItem)
+                if (item is ClientStyleItem && !linked.Contains(item.PathEmbedded))
                 {
+                    linked.Add(item.PathEmbedded);
                     styles.AppendFormat(format, this.GetWebResourceUrl(item.Type, item.PathEmbedded));
                 }
             }
