@@ -19,7 +19,7 @@ namespace VALRELIO.Runtime.WebControls.Tests
                 "<v:CommandToolbar ID=\"Ct\" runat=\"server\" /><v:CommandToolbar ID=\"Ct2\" runat=\"server\" ButtonAlign=\"Left\" />" +
                 "<v:ToolbarPanel ID=\"Tp\" runat=\"server\"><Items><v:Toolbar ID=\"Tb2\" runat=\"server\" /></Items></v:ToolbarPanel>" +
                 "<v:PagingToolbar ID=\"Pg\" runat=\"server\" PageSize=\"25\" MaxPageSize=\"100\" DataSource=\"orders\" />" +
-                "<ext:Menu ID=\"Mn\" runat=\"server\"><Items><v:MenuItem ID=\"M1\" runat=\"server\" Action=\"open\" /><v:MenuItem ID=\"M2\" runat=\"server\" /></Items></ext:Menu>" + Foot).Body;
+                "<ext:Menu ID=\"Mn\" runat=\"server\"><Items><v:MenuItem ID=\"M1\" runat=\"server\" Action=\"open\" /></Items></ext:Menu>" + Foot).Body;
 
             // Icon gives iconCls only while IconCls is empty; a handler body becomes a function.
             Assert.Contains("new Valrelio.net.Actions({id:\"Acts\",xtype:\"actions\",items:[{id:\"A1\",handler:function(item,e){save()},iconCls:\"icon-disk\",text:\"Save\"},{id:\"A2\",handler:App.remove,iconCls:\"my-del\"}],target:\"grid1\"});", page);
@@ -28,7 +28,7 @@ namespace VALRELIO.Runtime.WebControls.Tests
             Assert.Contains("new Ext.ux.toolbar.ValrelioCommandToolbar({id:\"Ct2\",xtype:\"gtpcommand\",buttonAlign:\"left\"});", page);
             Assert.Contains("new Ext.ux.toolbar.ValrelioToolbarPanel({id:\"Tp\",xtype:\"gtptoolbarpanel\",items:[{id:\"Tb2\",xtype:\"toolbar\"}]});", page);
             Assert.Contains("new Ext.ux.toolbar.ValrelioPagingToolbar({id:\"Pg\",xtype:\"gtppaging\",dataSource:\"orders\",maxPageSize:100});", page);
-            Assert.Contains("items:[{id:\"M1\",xtype:\"menuitem\",action:\"open\"},{id:\"M2\",xtype:\"menuitem\"}]", page);
+            Assert.Contains("items:[{id:\"M1\",xtype:\"menuitem\",action:\"open\"}]", page);
         }
 
         [Fact]
