@@ -149,8 +149,8 @@ namespace VALRELIO.Runtime.WebControls
         {
             get
             {
-                // Created on first read, so markup can add the icons; an empty list is left out of
-                // the config. The list comes from markup, so it is not kept in the saved state.
+                // Created on first read, so markup can add the icons. The list comes from markup, so
+                // it is not kept in the saved state.
                 if (this.ViewState["DisplayIcons"] != null)
                 {
                     return this.ViewState["DisplayIcons"] as DisplayIcons;

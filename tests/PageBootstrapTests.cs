@@ -41,7 +41,7 @@ namespace VALRELIO.Runtime.WebControls.Tests
             Assert.Contains("src=\"/resource/gtpnet/gtpnet-core-debug-js/valrelio.axd?v=100\"", page);
             Assert.Contains("src=\"/resource/gtpnet/locale/gtpnet-lang-de-js/valrelio.axd?v=100\"", page);
             Assert.Contains("href=\"/resource/gtpnet/resources/css/xtheme-gray-embedded-css/valrelio.axd?v=100\"", page);
-            Assert.Contains("Ext.net.ResourceMgr.init({pageName:\"Orders\",pageNamespace:\"Demo.Pages\",pageWidth:\"800\",pageHeight:\"600\",cultureKey:\"de_DE\",bizComp:\"crm\",", page);
+            Assert.Contains("Ext.net.ResourceMgr.init({pageName:\"Orders\",pageNamespace:\"Demo.Pages\",pageWidth:\"800\",pageHeight:\"600\",cultureKey:\"de_DE\",extendData:[],bizComp:\"crm\",", page);
 
             string english = PageHost.Render("ResourcesPlain.aspx", Head + "<v:ResourceManager runat=\"server\" CleanResourceUrl=\"false\" Locale=\"en-US\" />" + Foot).Body;
 

@@ -60,7 +60,7 @@ namespace VALRELIO.Runtime.WebControls.Tests
 
             Assert.Equal(200, response.Status);
             Assert.Contains("items:[{xtype:\"dayview\"},{xtype:\"weekview\"},{xtype:\"monthview\"}]", response.Body);
-            Assert.Contains("store:{proxy:{url:\"a\"}},columns:[{},{},{},{},{commands:[{},{},{},{},{},{},{}]", response.Body);
+            Assert.Contains("store:{proxy:{url:\"a\"},baseParams:[{}],reader:{fields:[{}]}},columns:[{},{},{},{},{commands:[{},{},{menu:[{}]},{},{},{},{}]", response.Body);
             Assert.Contains("root:{children:[{loader:{dataUrl:\"a\"}},{},{}]}", response.Body);
             Assert.Contains("xtype:\"lvlistview\",columns:[{},{},{},{}]", response.Body);
             Assert.Contains("<script>var x;</script>", response.Body);

@@ -459,7 +459,7 @@ namespace Ext.Net
             {
                 ConfigOptionsCollection options = base.ConfigOptions;
                 options.Add("store", new ConfigOption("store", new SerializationOptions("store"), "", this.Store.Primary ?? (object)this.StoreID));
-                options.Add("columns", new ConfigOption("columns", new SerializationOptions("columns"), null, this.ColumnModel.Columns));
+                options.Add("columns", new ConfigOption("columns", new SerializationOptions("columns"), null, this.ColumnModel.Columns.Count > 0 ? this.ColumnModel.Columns : null));
                 return options;
             }
         }
@@ -578,7 +578,7 @@ namespace Ext.Net
             get
             {
                 ConfigOptionsCollection options = base.ConfigOptions;
-                options.Add("items", new ConfigOption("items", new SerializationOptions("items", typeof(ItemCollectionJsonConverter)), null, this.Items));
+                options.Add("items", new ConfigOption("items", new SerializationOptions("items", typeof(ItemCollectionJsonConverter)), null, this.Items.Count > 0 ? this.Items : null));
                 return options;
             }
         }
