@@ -56,13 +56,13 @@ namespace VALRELIO.Runtime.WebControls.Tests
         public void EnumFieldsTakeTheEnumItemsInTheRequestCulture()
         {
             string page = Render("EnumFields.aspx", "<v:DataContext ID=\"DC\" runat=\"server\"><Items><v:DataSource Name=\"Orders\" Type=\"Demo.Order\" /></Items></v:DataContext>"
-                + "<v:EnumField ID=\"E1\" runat=\"server\" EnumType=\"Demo.OrderStatus\" /><v:IconCombo ID=\"E2\" runat=\"server\" EnumType=\"Orders|Status\"><DisplayIcons><v:DisplayIcon Key=\"Open\" Icon=\"Accept\" /></DisplayIcons></v:IconCombo>"
+                + "<v:EnumField ID=\"E1\" runat=\"server\" EnumType=\"Demo.OrderStatus\" /><v:IconCombo ID=\"E2\" runat=\"server\" EnumType=\"Orders|Status\" />"
                 + "<v:MultiSelectEnumField ID=\"E3\" runat=\"server\" EnumType=\"Demo.OrderStatus\" /><v:EnumField ID=\"E4\" runat=\"server\" EnumType=\"Demo.Nothing\" />"
                 + "<v:CheckboxGroup ID=\"C\" runat=\"server\" EnumType=\"Demo.OrderStatus\" /><v:RadioGroup ID=\"R\" runat=\"server\" EnumType=\"Demo.OrderStatus\" DataIndex=\"Status\" />");
             string store = "store:[[\"Open\",\"Offen\"],[\"Closed\",\"Geschlossen\"]]";
 
             Assert.Contains("new Ext.ux.form.EnumField({id:\"E1\",xtype:\"enumfield\"," + store + ",listeners:{},enumType:\"Demo.OrderStatus\"});", page);
-            Assert.Contains("new Ext.ux.form.IconCombo({id:\"E2\",xtype:\"iconcombo\"," + store + ",enumType:\"Orders|Status\",displayIcons:[{key:\"Open\",iconCls:\"icon-accept\"}]});", page);
+            Assert.Contains("new Ext.ux.form.IconCombo({id:\"E2\",xtype:\"iconcombo\"," + store + ",enumType:\"Orders|Status\",displayIcons:[]});", page);
             Assert.Contains("{id:\"E3\",xtype:\"netmulticombo\"," + store, page);
             Assert.Contains("{id:\"E4\",xtype:\"enumfield\",store:[],listeners:{},enumType:\"Demo.Nothing\"}", page);
             Assert.Contains("enumItems:\"[{name:'Open',boxLabel:'Offen',inputValue:'0'},{name:'Closed',boxLabel:'Geschlossen',inputValue:'1'}]\"", page);

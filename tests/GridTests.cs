@@ -28,7 +28,7 @@ namespace VALRELIO.Runtime.WebControls.Tests
   </Columns></ColumnModel>
 </v:TreeGridPanel>
 <v:TreePanel ID=""Tree"" runat=""server"" DataSource=""Regions"" KeyField=""Key"" ParentKeyField=""Parent"" LeafIcon=""Page"" BranchIconCls=""folder"">
-  <IconItems><v:IconItem Type=""x"" Icon=""Add"" /></IconItems>
+  <IconItems><v:IconItem Type=""x"" Icon=""Add"" /><v:IconItem Type=""y"" IconCls=""my-y"" /></IconItems>
   <Listeners><InitLoader Handler=""tree.load();"" /></Listeners>
 </v:TreePanel>" + Foot).Body;
 
@@ -40,7 +40,7 @@ namespace VALRELIO.Runtime.WebControls.Tests
                 "{dataIndex:\"Done\",xtype:\"progresscolumn\",hyperLinkOptions:[{items:[]}],decimalPrecision:1,listeners:{beforerender:function(data){return 1;}}},{dataIndex:\"Note\",xtype:\"memocolumn\",hyperLinkOptions:[{items:[]}],browseType:\"Html\"},",
                 "{dataIndex:\"Color\",xtype:\"colorcolumn\",hyperLinkOptions:[{items:[]}]},{dataIndex:\"Sum\",xtype:\"expressioncolumn\",hyperLinkOptions:[{items:[]}],expression:\"a+b\"},{dataIndex:\"Price\",xtype:\"customcolumn\",hyperLinkOptions:[{items:[]}],format:\"0.00\"},{xtype:\"imagecommandcolumn\"}],",
                 "dataSource:\"Orders\",masterColumnID:\"Title\",keyField:\"Id\",selectMode:\"Checkbox\",listeners:{}});",
-                "new Ext.ux.tree.ValrelioTreePanel({id:\"Tree\",xtype:\"gtptreepanel\",leafIconCls:\"icon-page\",branchIconCls:\"folder\",dataSource:\"Regions\",keyField:\"Key\",parentKeyField:\"Parent\",iconItems:[{type:\"x\",iconCls:\"icon-add\"}],listeners:{initloader:function(tree){tree.load();}}});"
+                "new Ext.ux.tree.ValrelioTreePanel({id:\"Tree\",xtype:\"gtptreepanel\",leafIconCls:\"icon-page\",branchIconCls:\"folder\",dataSource:\"Regions\",keyField:\"Key\",parentKeyField:\"Parent\",iconItems:[{type:\"x\",iconCls:\"icon-add\"},{type:\"y\",iconCls:\"my-y\"}],listeners:{initloader:function(tree){tree.load();}}});"
             })
             {
                 Assert.Contains(config, page);

@@ -4,7 +4,7 @@ using Xunit;
 
 namespace VALRELIO.Runtime.WebControls.Tests
 {
-    /// <summary>Jobs 14-16: states, debugger, extend data and icons; the thin wrappers on one page; the view user controls.</summary>
+    /// <summary>Jobs 14-16: states, debugger, extend data and display icons (icon items: GridTests); the thin wrappers on one page; the view user controls.</summary>
     public class WrapperTests
     {
         private const string Head = "<%@ Page Language=\"C#\" %>\n<html><head runat=\"server\"><title>t</title></head><body><form runat=\"server\">\n";
@@ -43,14 +43,12 @@ namespace VALRELIO.Runtime.WebControls.Tests
             string page = PageHost.Render("WrappersStates.aspx", Head
                 + "<v:ResourceManager runat=\"server\"><ExtendData><v:ExtendDataItem Name=\"mode\" Value=\"edit\" /></ExtendData></v:ResourceManager><v:Debugger runat=\"server\" />"
                 + "<v:States ID=\"S\" runat=\"server\"><Items><v:State Name=\"edit\"><Items><v:StateItem Target=\"Save\" Property=\"disabled\" Value=\"false\" /></Items></v:State></Items></v:States>"
-                + "<v:IconCombo ID=\"IC\" runat=\"server\"><DisplayIcons><v:DisplayIcon Key=\"a\" IconName=\"ok\" Icon=\"Accept\" /><v:DisplayIcon Key=\"b\" IconCls=\"my-b\" /></DisplayIcons></v:IconCombo>"
-                + "<v:TreePanel ID=\"T\" runat=\"server\"><IconItems><v:IconItem Type=\"x\" Icon=\"Folder\" /><v:IconItem Type=\"y\" IconCls=\"my-y\" /></IconItems></v:TreePanel>" + Foot).Body;
+                + "<v:IconCombo ID=\"IC\" runat=\"server\"><DisplayIcons><v:DisplayIcon Key=\"a\" IconName=\"ok\" Icon=\"Accept\" /><v:DisplayIcon Key=\"b\" IconCls=\"my-b\" /></DisplayIcons></v:IconCombo>" + Foot).Body;
 
             Assert.Contains("extendData:[{name:\"mode\",value:\"edit\"}]", page);
             Assert.Contains("Ext.onReady(function(){debugger;", page);
             Assert.Contains("new Valrelio.net.States({id:\"S\",xtype:\"states\",items:[{name:\"edit\",items:[{target:\"Save\",property:\"disabled\",value:\"false\"}]}]});", page);
             Assert.Contains("displayIcons:[{key:\"a\",iconName:\"ok\",iconCls:\"icon-accept\"},{key:\"b\",iconCls:\"my-b\"}]", page);
-            Assert.Contains("iconItems:[{type:\"x\",iconCls:\"icon-folder\"},{type:\"y\",iconCls:\"my-y\"}]", page);
         }
 
         [Fact]
