@@ -20,8 +20,8 @@ namespace VALRELIO.Runtime.WebControls.Tests
 
             Assert.Contains("new Valrelio.net.DataContext({id:\"DC\",xtype:\"dataContext\",items:[{name:\"Orders\",alias:\"Order list\",type:\"Demo.Order\",autoLoad:true,"
                 + "fields:[{name:\"Title\",type:\"string\",dataType:\"String\",isMultilingual:true,isNullable:true},{name:\"Customer.Name\",dataType:\"String\"}],"
-                + "items:[{name:\"Buyer\",type:\"Demo.Customer\",fields:[{name:\"Code\",dataType:\"String\"}],items:[],listeners:{}}],listeners:{}}]});", page);
-            Assert.Contains("new Ext.ux.form.EnumField({id:\"E\",xtype:\"enumfield\",store:[],listeners:{},enumType:\"Orders.Buyer|Code\"});", page);
+                + "items:[{name:\"Buyer\",type:\"Demo.Customer\",fields:[{name:\"Code\",dataType:\"String\"}],items:[]}]}]});", page);
+            Assert.Contains("new Ext.ux.form.EnumField({id:\"E\",xtype:\"enumfield\",store:[],enumType:\"Orders.Buyer|Code\"});", page);
         }
 
         /// <summary>The metadata lookups that a field's keyField and dataType rest on.</summary>
@@ -49,7 +49,7 @@ namespace VALRELIO.Runtime.WebControls.Tests
             Assert.Contains("new Valrelio.net.QueryPlans({id:\"QP\",xtype:\"queryPlans\",items:[{name:\"Open\",dataSource:\"Orders\","
                 + "filters:[{name:\"ByTitle\",field:\"Title\"},{isNot:true,items:[{name:\"ByStatus\",field:\"Status\"}]}],orders:[{field:\"Id\",direction:\"DESC\"}]}]});", page);
             Assert.Contains("new Ext.ux.form.ValrelioQueryPanel({id:\"Panel\",xtype:\"gtpquerypanel\",queryPlan:\"Open\"});", page);
-            Assert.Contains("store:[[\"Open\",\"Offen\"],[\"Closed\",\"Geschlossen\"]],listeners:{},enumType:\"Orders#ByStatus\"", page);
+            Assert.Contains("store:[[\"Open\",\"Offen\"],[\"Closed\",\"Geschlossen\"]],enumType:\"Orders#ByStatus\"", page);
         }
 
         [Fact]
@@ -61,10 +61,10 @@ namespace VALRELIO.Runtime.WebControls.Tests
                 + "<v:CheckboxGroup ID=\"C\" runat=\"server\" EnumType=\"Demo.OrderStatus\" /><v:RadioGroup ID=\"R\" runat=\"server\" EnumType=\"Demo.OrderStatus\" DataIndex=\"Status\" />");
             string store = "store:[[\"Open\",\"Offen\"],[\"Closed\",\"Geschlossen\"]]";
 
-            Assert.Contains("new Ext.ux.form.EnumField({id:\"E1\",xtype:\"enumfield\"," + store + ",listeners:{},enumType:\"Demo.OrderStatus\"});", page);
+            Assert.Contains("new Ext.ux.form.EnumField({id:\"E1\",xtype:\"enumfield\"," + store + ",enumType:\"Demo.OrderStatus\"});", page);
             Assert.Contains("new Ext.ux.form.IconCombo({id:\"E2\",xtype:\"iconcombo\"," + store + ",enumType:\"Orders|Status\",displayIcons:[]});", page);
             Assert.Contains("{id:\"E3\",xtype:\"netmulticombo\"," + store, page);
-            Assert.Contains("{id:\"E4\",xtype:\"enumfield\",store:[],listeners:{},enumType:\"Demo.Nothing\"}", page);
+            Assert.Contains("{id:\"E4\",xtype:\"enumfield\",store:[],enumType:\"Demo.Nothing\"}", page);
             Assert.Contains("enumItems:\"[{name:'Open',boxLabel:'Offen',inputValue:'0'},{name:'Closed',boxLabel:'Geschlossen',inputValue:'1'}]\"", page);
             Assert.Contains("enumItems:[{name:'Status_OrderStatus',boxLabel:'Offen',inputValue:'Open'},{name:'Status_OrderStatus',boxLabel:'Geschlossen',inputValue:'Closed'}]", page);
         }

@@ -39,7 +39,7 @@ namespace VALRELIO.Runtime.WebControls.Tests
                 "{dataIndex:\"Kind\",xtype:\"iconcolumn\",hyperLinkOptions:[{items:[]}],align:\"Center\",displayType:\"Text\",displayIcons:[{key:\"a\",iconCls:\"icon-add\"}]},",
                 "{dataIndex:\"Done\",xtype:\"progresscolumn\",hyperLinkOptions:[{items:[]}],decimalPrecision:1,listeners:{beforerender:function(data){return 1;}}},{dataIndex:\"Note\",xtype:\"memocolumn\",hyperLinkOptions:[{items:[]}],browseType:\"Html\"},",
                 "{dataIndex:\"Color\",xtype:\"colorcolumn\",hyperLinkOptions:[{items:[]}]},{dataIndex:\"Sum\",xtype:\"expressioncolumn\",hyperLinkOptions:[{items:[]}],expression:\"a+b\"},{dataIndex:\"Price\",xtype:\"customcolumn\",hyperLinkOptions:[{items:[]}],format:\"0.00\"},{xtype:\"imagecommandcolumn\"}],",
-                "dataSource:\"Orders\",masterColumnID:\"Title\",keyField:\"Id\",selectMode:\"Checkbox\",listeners:{}});",
+                "dataSource:\"Orders\",masterColumnID:\"Title\",keyField:\"Id\",selectMode:\"Checkbox\"});",
                 "new Ext.ux.tree.ValrelioTreePanel({id:\"Tree\",xtype:\"gtptreepanel\",leafIconCls:\"icon-page\",branchIconCls:\"folder\",dataSource:\"Regions\",keyField:\"Key\",parentKeyField:\"Parent\",iconItems:[{type:\"x\",iconCls:\"icon-add\"},{type:\"y\",iconCls:\"my-y\"}],listeners:{initloader:function(tree){tree.load();}}});"
             })
             {
@@ -59,11 +59,11 @@ namespace VALRELIO.Runtime.WebControls.Tests
   <v:TextColumn DataIndex=""e""><Renderer Fn=""'usMoney'"" /></v:TextColumn>
 </Columns></ColumnModel></v:TreeGridPanel>" + Foot).Body;
 
-            Assert.Contains("columns:[{dataIndex:\"a\",renderer:function(v,metadata, record, rowIndex, colIndex, store){ return plain(v,metadata, record, rowIndex, colIndex, store);}},"
-                + "{dataIndex:\"b\",renderer:function(value,metadata,record,rowIndex,colIndex,store){return value;}},"
-                + "{dataIndex:\"c\",xtype:\"textcolumn\",renderer:function(v,metadata, record, rowIndex, colIndex, store){ var retVal=null; retVal=withArgs(2,'x');if(Ext.isFunction(retVal)){ return retVal.call(this,v,metadata, record, rowIndex, colIndex, store); }else{ return withArgs(v,metadata, record, rowIndex, colIndex, store,2,'x');}},hyperLinkOptions:[{items:[]}]},"
-                + "{dataIndex:\"d\",xtype:\"textcolumn\",renderer:{fn:function(v,metadata, record, rowIndex, colIndex, store){ return scoped(v,metadata, record, rowIndex, colIndex, store);},scope:grid},hyperLinkOptions:[{items:[]}]},"
-                + "{dataIndex:\"e\",xtype:\"textcolumn\",renderer:'usMoney',hyperLinkOptions:[{items:[]}]}]", page);
+            Assert.Contains("columns:[{renderer:function(v,metadata, record, rowIndex, colIndex, store){ return plain(v,metadata, record, rowIndex, colIndex, store);},dataIndex:\"a\"},"
+                + "{renderer:function(value,metadata,record,rowIndex,colIndex,store){return value;},dataIndex:\"b\"},"
+                + "{renderer:function(v,metadata, record, rowIndex, colIndex, store){ var retVal=null; retVal=withArgs(2,'x');if(Ext.isFunction(retVal)){ return retVal.call(this,v,metadata, record, rowIndex, colIndex, store); }else{ return withArgs(v,metadata, record, rowIndex, colIndex, store,2,'x');}},dataIndex:\"c\",xtype:\"textcolumn\",hyperLinkOptions:[{items:[]}]},"
+                + "{renderer:{fn:function(v,metadata, record, rowIndex, colIndex, store){ return scoped(v,metadata, record, rowIndex, colIndex, store);},scope:grid},dataIndex:\"d\",xtype:\"textcolumn\",hyperLinkOptions:[{items:[]}]},"
+                + "{renderer:'usMoney',dataIndex:\"e\",xtype:\"textcolumn\",hyperLinkOptions:[{items:[]}]}]", page);
         }
     }
 }
