@@ -1,6 +1,4 @@
 using System.ComponentModel;
-using System.Web.UI;
-using Ext.Net;
 
 namespace VALRELIO.Runtime.WebControls
 {

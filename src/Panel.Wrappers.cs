@@ -72,14 +72,6 @@ namespace VALRELIO.Runtime.WebControls
 	}
 
 	[Description(" ")]
-	[Designer(typeof(EmptyDesigner))]
-	[Meta]
-	[ToolboxData("<{0}:TabPanel runat=\"server\" Height=\"300\"><Items></Items></{0}:TabPanel>")]
-	public class TabPanel : Ext.Net.TabPanel
-	{
-	}
-
-	[Description(" ")]
 	[ToolboxBitmap(typeof(ProgressBar), "Build.Resources.ToolboxIcons.ProgressBar.bmp")]
 	[Designer(typeof(EmptyDesigner))]
 	[Meta]
@@ -147,6 +139,14 @@ namespace VALRELIO.Runtime.WebControls
 	[Meta]
 	[ToolboxData("<{0}:StatusBar runat=\"server\"><Items></Items></{0}:StatusBar>")]
 	public class StatusBar : Ext.Net.StatusBar
+	{
+	}
+
+	[Description(" ")]
+	[Designer(typeof(EmptyDesigner))]
+	[Meta]
+	[ToolboxData("<{0}:TabPanel runat=\"server\" Height=\"300\"><Items></Items></{0}:TabPanel>")]
+	public class TabPanel : Ext.Net.TabPanel
 	{
 	}
 

@@ -1,4 +1,3 @@
-using System.Collections.Generic;
 using System.ComponentModel;
 using System.Web.UI;
 using Ext.Net;
@@ -15,38 +14,6 @@ namespace VALRELIO.Runtime.WebControls
     [Description("")]
     public abstract class ValrelioComponent : Observable
     {
-        public override string XType
-        {
-            get
-            {
-                return "";
-            }
-        }
-
-        public override string InstanceOf
-        {
-            get
-            {
-                return "Ext.util.Observable";
-            }
-        }
-
-        public override ConfigOptionsCollection ConfigOptions
-        {
-            get
-            {
-                return base.ConfigOptions;
-            }
-        }
-
-        protected override List<ResourceItem> Resources
-        {
-            get
-            {
-                return base.Resources;
-            }
-        }
-
         /// <summary>
         /// The page's manager.
         /// </summary>

@@ -6,7 +6,7 @@ namespace VALRELIO.Runtime.WebControls.Tests
     public class FieldTests
     {
         private const string Head = "<%@ Page Language=\"C#\" %>\n<%@ Register TagPrefix=\"ext\" Namespace=\"Ext.Net\" Assembly=\"Ext.Net\" %>\n<html><head runat=\"server\"><title>t</title></head><body><form runat=\"server\">\n<v:ResourceManager runat=\"server\" />";
-        private const string Foot = "\n</form></body></html>";
+        private const string Foot = PageBootstrapTests.Foot;
 
         [Fact]
         public void ActionsButtonsMenusAndToolbarsGiveTheirConfig()

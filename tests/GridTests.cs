@@ -5,8 +5,8 @@ namespace VALRELIO.Runtime.WebControls.Tests
     /// <summary>Job 13: grid columns, the column renderer, tree panels and the tree grid in the init script.</summary>
     public class GridTests
     {
-        private const string Head = "<%@ Page Language=\"C#\" %>\n<html><head runat=\"server\"><title>t</title></head><body><form runat=\"server\">\n<v:ResourceManager runat=\"server\" />\n";
-        private const string Foot = "\n</form></body></html>";
+        private const string Head = PageBootstrapTests.Head + "<v:ResourceManager runat=\"server\" />\n";
+        private const string Foot = PageBootstrapTests.Foot;
 
         [Fact]
         public void ColumnsTreeAndTreeGridGiveTheirConfig()

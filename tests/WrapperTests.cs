@@ -7,8 +7,8 @@ namespace VALRELIO.Runtime.WebControls.Tests
     /// <summary>Jobs 14-16: states, debugger, extend data and display icons (icon items: GridTests); the thin wrappers on one page; the view user controls.</summary>
     public class WrapperTests
     {
-        private const string Head = "<%@ Page Language=\"C#\" %>\n<html><head runat=\"server\"><title>t</title></head><body><form runat=\"server\">\n";
-        private const string Foot = "\n</form></body></html>";
+        private const string Head = PageBootstrapTests.Head;
+        private const string Foot = PageBootstrapTests.Foot;
 
         /// <summary>One of each thin wrapper, nested where its markup allows; runat="server" is added to every tag.</summary>
         private const string AllWrappers = @"<v:ResourceManager />

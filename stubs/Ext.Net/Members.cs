@@ -164,15 +164,6 @@ namespace Ext.Net
             set { this.ViewState["DataIndex"] = value; }
         }
 
-        [ConfigOption]
-        [DefaultValue("")]
-        [NotifyParentProperty(true)]
-        public string Header
-        {
-            get { return (string)this.ViewState["Header"] ?? ""; }
-            set { this.ViewState["Header"] = value; }
-        }
-
         [PersistenceMode(PersistenceMode.InnerProperty)]
         public virtual EditorCollection Editor
         {
@@ -563,14 +554,6 @@ namespace Ext.Net
         System.Collections.IList IItems.ItemsList
         {
             get { return this.Items; }
-        }
-
-        [ConfigOption]
-        [DefaultValue("")]
-        public string Layout
-        {
-            get { return (string)this.ViewState["Layout"] ?? ""; }
-            set { this.ViewState["Layout"] = value; }
         }
 
         public override ConfigOptionsCollection ConfigOptions

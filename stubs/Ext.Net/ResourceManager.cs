@@ -42,63 +42,48 @@ namespace Ext.Net
         CdnPath,
         FilePath,
         CacheFlyPath,
-        CustomPath,
-        None
+        CustomPath
     }
 
     public enum InitScriptMode
     {
-        Inline,
-        Linked
+        Inline
     }
 
     public enum IDMode
     {
-        Legacy,
-        Inherit,
-        Static,
-        Explicit,
-        Ignore
+        Legacy
     }
 
     public enum ClientProxy
     {
-        Create,
-        Ignore
+        Create
     }
 
     public enum ViewStateMode
     {
-        Inherit,
-        Enabled,
-        Disabled
+        Inherit
     }
 
     public enum ScriptAdapter
     {
-        Ext,
-        jQuery
+        Ext
     }
 
     public enum StateProvider
     {
         PostBack,
-        Cookie,
         None
     }
 
     public enum DebugConsole
     {
-        None,
-        Firebug,
-        Ext
+        None
     }
 
     public enum LazyMode
     {
-        None,
-        Instance,
-        Config
+        None
     }
 
     /// <summary>A script or style that the page links.</summary>

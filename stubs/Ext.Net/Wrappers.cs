@@ -214,7 +214,7 @@ namespace Ext.Net
 
         [ConfigOption]
         [PersistenceMode(PersistenceMode.InnerProperty)]
-        public ItemsCollection<Event> Events
+        public new ItemsCollection<Event> Events
         {
             get { return this.events ?? (this.events = new ItemsCollection<Event>()); }
         }

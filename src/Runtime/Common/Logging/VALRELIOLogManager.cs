@@ -8,11 +8,7 @@ namespace VALRELIO.Runtime.Common.Logging
     /// </summary>
     public enum LogLevel
     {
-        Debug,
-        Info,
-        Warn,
-        Error,
-        Fatal
+        Error
     }
 
     /// <summary>

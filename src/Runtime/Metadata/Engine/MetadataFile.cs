@@ -1,8 +1,8 @@
 // Product runtime: reads the data file behind the metadata engine and the dictionary service.
 //
 // The path is the appSettings key "VALRELIO.Runtime.Metadata.DataFile", by default
-// "~/App_Data/Metadata.xml"; "~/" is the site root (the application base directory when not
-// hosted), another relative path is taken from the application base directory. The file is read
+// "~/App_Data/Metadata.xml"; "~/" is the site root, another relative path is taken from the
+// application base directory. The file is read
 // once, on first use; a missing file gives no metadata. Format:
 //
 // <metadata>
@@ -62,12 +62,7 @@ namespace VALRELIO.Runtime.Metadata.Engine
         {
             MetadataFile file = new MetadataFile();
             string path = ConfigurationManager.AppSettings[PathSetting] ?? "~/App_Data/Metadata.xml";
-            if (path.StartsWith("~/", StringComparison.Ordinal))
-            {
-                path = HostingEnvironment.IsHosted ? HostingEnvironment.MapPath(path) : path.Substring(2);
-            }
-
-            path = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, path);
+            path = path.StartsWith("~/", StringComparison.Ordinal) ? HostingEnvironment.MapPath(path) : Path.Combine(AppDomain.CurrentDomain.BaseDirectory, path);
             if (!File.Exists(path))
             {
                 return file;

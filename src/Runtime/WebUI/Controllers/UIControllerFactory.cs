@@ -3,9 +3,7 @@ namespace VALRELIO.Runtime.WebUI.Controllers
 {
     using System;
     using System.Collections.Generic;
-    using System.Reflection;
     using System.Web.Compilation;
-    using System.Web.Hosting;
 
     /// <summary>
     /// The controller of a page. A site gives a page its own controller with a subclass named
@@ -13,11 +11,6 @@ namespace VALRELIO.Runtime.WebUI.Controllers
     /// </summary>
     public class PageUIController
     {
-        /// <summary>
-        /// The inherited pages' full names, then the page's own.
-        /// </summary>
-        public string[] PageFullNames { get; internal set; }
-
         /// <summary>
         /// Extra entries of the client page context, or null.
         /// </summary>
@@ -40,35 +33,14 @@ namespace VALRELIO.Runtime.WebUI.Controllers
             PageUIController controller = null;
             for (int i = pageFullNames.Length - 1; i >= 0 && controller == null; i--)
             {
-                Type type = FindType(pageFullNames[i] + "Controller");
+                Type type = BuildManager.GetType(pageFullNames[i] + "Controller", false);
                 if (type != null && !type.IsAbstract && typeof(PageUIController).IsAssignableFrom(type))
                 {
                     controller = (PageUIController)Activator.CreateInstance(type);
                 }
             }
 
-            controller = controller ?? new PageUIController();
-            controller.PageFullNames = pageFullNames;
-            return controller;
-        }
-
-        private static Type FindType(string fullName)
-        {
-            if (HostingEnvironment.IsHosted)
-            {
-                return BuildManager.GetType(fullName, false);
-            }
-
-            foreach (Assembly assembly in AppDomain.CurrentDomain.GetAssemblies())
-            {
-                Type type = assembly.GetType(fullName, false);
-                if (type != null)
-                {
-                    return type;
-                }
-            }
-
-            return null;
+            return controller ?? new PageUIController();
         }
     }
 }
