@@ -13,10 +13,11 @@ namespace VALRELIO.Runtime.WebControls.Tests
         {
             string page = PageHost.Render("GridsColumns.aspx", Head + @"
 <v:TreeGridPanel ID=""Orders"" runat=""server"" DataSource=""Orders"" MasterColumnID=""Title"" KeyField=""Id"" SelectMode=""Checkbox"">
+  <Listeners><InitLoader Handler=""tree.getLoader().load();"" /></Listeners>
   <ColumnModel><Columns>
     <v:TextColumn DataIndex=""Title"" SummaryType=""Count""><Editor><v:TextField runat=""server"" /></Editor></v:TextColumn>
     <v:DateColumn DataIndex=""Created"" DateFormat=""Y-m-d"" />
-    <v:EnumColumn DataIndex=""Status"" I18N=""true"" />
+    <v:EnumColumn DataIndex=""Status"" I18N=""true""><Editor><v:EnumField ID=""StatusEditor"" runat=""server"" EnumType=""Demo.OrderStatus"" /></Editor></v:EnumColumn>
     <v:DataDictColumn DataIndex=""Region"" DictID=""Region"" DisplayField=""value"" />
     <v:IconColumn DataIndex=""Kind"" Align=""Center"" DisplayType=""Text""><DisplayIcons><v:DisplayIcon Key=""a"" Icon=""Add"" /></DisplayIcons></v:IconColumn>
     <v:ProgressColumn DataIndex=""Done"" DecimalPrecision=""1""><Listeners><BeforeRender Handler=""return 1;"" /></Listeners></v:ProgressColumn>
@@ -30,16 +31,16 @@ namespace VALRELIO.Runtime.WebControls.Tests
 <v:TreePanel ID=""Tree"" runat=""server"" DataSource=""Regions"" KeyField=""Key"" ParentKeyField=""Parent"" LeafIcon=""Page"" BranchIconCls=""folder"">
   <IconItems><v:IconItem Type=""x"" Icon=""Add"" /><v:IconItem Type=""y"" IconCls=""my-y"" /></IconItems>
   <Listeners><InitLoader Handler=""tree.load();"" /></Listeners>
-</v:TreePanel>" + Foot).Body;
+</v:TreePanel>" + Foot, "", "Accept-Language: de-DE").Body;
 
             foreach (string config in new[]
             {
                 "new Ext.ux.treegrid.ValrelioTreeGridPanel({id:\"Orders\",xtype:\"gtptreegridpanel\",columnPlugins:[10],columns:[{dataIndex:\"Title\",xtype:\"textcolumn\",editor:{xtype:\"textfield\",dataIndex:\"Title\"},hyperLinkOptions:[{items:[]}],summaryType:\"count\"},",
-                "{dataIndex:\"Created\",xtype:\"datecolumn\",hyperLinkOptions:[{items:[]}],dateFormat:\"Y-m-d\"},{dataIndex:\"Status\",xtype:\"enumcolumn\",hyperLinkOptions:[{items:[]}],i18n:true},{dataIndex:\"Region\",xtype:\"datadictcolumn\",hyperLinkOptions:[{items:[]}],displayField:\"value\",dictID:\"Region\"},",
+                "{dataIndex:\"Created\",xtype:\"datecolumn\",hyperLinkOptions:[{items:[]}],dateFormat:\"Y-m-d\"},{dataIndex:\"Status\",xtype:\"enumcolumn\",editor:{id:\"StatusEditor\",xtype:\"enumfield\",store:[[\"Open\",\"Offen\"],[\"Closed\",\"Geschlossen\"]],dataIndex:\"Status\",enumType:\"Demo.OrderStatus\"},hyperLinkOptions:[{items:[]}],i18n:true},{dataIndex:\"Region\",xtype:\"datadictcolumn\",hyperLinkOptions:[{items:[]}],displayField:\"value\",dictID:\"Region\"},",
                 "{dataIndex:\"Kind\",xtype:\"iconcolumn\",hyperLinkOptions:[{items:[]}],align:\"Center\",displayType:\"Text\",displayIcons:[{key:\"a\",iconCls:\"icon-add\"}]},",
                 "{dataIndex:\"Done\",xtype:\"progresscolumn\",hyperLinkOptions:[{items:[]}],decimalPrecision:1,listeners:{beforerender:function(data){return 1;}}},{dataIndex:\"Note\",xtype:\"memocolumn\",hyperLinkOptions:[{items:[]}],browseType:\"Html\"},",
                 "{dataIndex:\"Color\",xtype:\"colorcolumn\",hyperLinkOptions:[{items:[]}]},{dataIndex:\"Sum\",xtype:\"expressioncolumn\",hyperLinkOptions:[{items:[]}],expression:\"a+b\"},{dataIndex:\"Price\",xtype:\"customcolumn\",hyperLinkOptions:[{items:[]}],format:\"0.00\"},{xtype:\"imagecommandcolumn\"}],",
-                "dataSource:\"Orders\",masterColumnID:\"Title\",keyField:\"Id\",selectMode:\"Checkbox\"});",
+                "dataSource:\"Orders\",masterColumnID:\"Title\",keyField:\"Id\",selectMode:\"Checkbox\",listeners:{initloader:function(tree){tree.getLoader().load();}}});",
                 "new Ext.ux.tree.ValrelioTreePanel({id:\"Tree\",xtype:\"gtptreepanel\",leafIconCls:\"icon-page\",branchIconCls:\"folder\",dataSource:\"Regions\",keyField:\"Key\",parentKeyField:\"Parent\",iconItems:[{type:\"x\",iconCls:\"icon-add\"},{type:\"y\",iconCls:\"my-y\"}],listeners:{initloader:function(tree){tree.load();}}});"
             })
             {

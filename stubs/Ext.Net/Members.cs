@@ -428,6 +428,20 @@ namespace Ext.Net
             get { return this.columnModel ?? (this.columnModel = new ColumnModel()); }
         }
 
+        /// <summary>The columns' editors join the grid's children, so the grid's init script is theirs too.</summary>
+        protected override void OnInit(EventArgs e)
+        {
+            base.OnInit(e);
+
+            foreach (ColumnBase column in this.ColumnModel.Columns)
+            {
+                foreach (Field editor in column.Editor)
+                {
+                    this.Controls.Add(editor);
+                }
+            }
+        }
+
         /// <summary>True when the grid keeps its selection across pages.</summary>
         [DefaultValue(false)]
         public bool SelectionMemoryProxy

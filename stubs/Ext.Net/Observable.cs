@@ -1,7 +1,7 @@
 // Stand-in for Ext.NET 1.x: the control model. Controls keep their settings in ViewState, give
 // their client config through ConfigOptions and put `new <InstanceOf>(<config>)` into the
 // ResourceManager's init script bag before render. Items held by a container are written inside
-// the container's config instead.
+// the container's config instead; controls in a component's Content keep their own script.
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -106,10 +106,13 @@ namespace Ext.Net
             get { return this.Handler.Length == 0 && this.Fn.Length == 0; }
         }
 
+        /// <summary>Each declared argument once: Mono gives an inherited attribute twice for a property read through a subclass.</summary>
         public void SetArgumentList(PropertyInfo property)
         {
             this.arguments = Attribute.GetCustomAttributes(property, typeof(ListenerArgumentAttribute))
                 .Cast<ListenerArgumentAttribute>()
+                .Select(argument => new { argument.Index, argument.Name })
+                .Distinct()
                 .OrderBy(argument => argument.Index)
                 .Select(argument => argument.Name)
                 .ToArray();
@@ -198,7 +201,7 @@ namespace Ext.Net
             get { return this.Resources; }
         }
 
-        /// <summary>The nearest Ext.NET control that holds this one, or null at the top.</summary>
+        /// <summary>The nearest Ext.NET control that holds this one, or null at the top or in a component's Content.</summary>
         internal Observable OwnerComponent
         {
             get
@@ -208,6 +211,14 @@ namespace Ext.Net
                     if (parent is Observable && !(parent is ResourceManager))
                     {
                         return (Observable)parent;
+                    }
+
+                    // A control in a component's Content renders into the content element, so its own script creates it.
+                    Component holder = parent.Parent as Component;
+
+                    if (holder != null && holder.ContentContainer == parent)
+                    {
+                        return null;
                     }
                 }
 
