@@ -5,8 +5,9 @@ using System.Globalization;
 namespace VALRELIO.Runtime.WebControls
 {
     /// <summary>
-    /// Lets markup give a renderer as text: Renderer="format" becomes a ColumnRenderer whose Fn is
-    /// "format".
+    /// ColumnRenderer's type converter: a text becomes a ColumnRenderer whose Fn is that text. On a
+    /// column, markup gives the renderer as a nested element (&lt;Renderer Fn="format" /&gt;),
+    /// because the columns' Renderer property names its own converter.
     /// </summary>
     public class RendererConverter : TypeConverter
     {

@@ -2000,7 +2000,7 @@ namespace VALRELIO.Runtime.WebControls
                             return this.GetWebResourceUrl(style.Type, style.PathEmbedded);
 
                         case ResourceLocationType.FilePath:
-                            return this.ResourcePath + style.Path;
+                            return this.ResolveUrl(this.ResourcePath + style.Path);
 
                         case ResourceLocationType.CacheFlyPath:
                             if (StringUtils.IsEmpty(style.CacheFly))
@@ -2014,7 +2014,7 @@ namespace VALRELIO.Runtime.WebControls
                         case ResourceLocationType.CustomPath:
                             if (StringUtils.IsEmpty(style.CacheFly))
                             {
-                                return this.ResourcePath + style.Path;
+                                return this.ResolveUrl(this.ResourcePath + style.Path);
                             }
                             else
                             {

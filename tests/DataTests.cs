@@ -57,7 +57,7 @@ namespace VALRELIO.Runtime.WebControls.Tests
         {
             string page = Render("EnumFields.aspx", "<v:DataContext ID=\"DC\" runat=\"server\"><Items><v:DataSource Name=\"Orders\" Type=\"Demo.Order\" /></Items></v:DataContext>"
                 + "<v:EnumField ID=\"E1\" runat=\"server\" EnumType=\"Demo.OrderStatus\" /><v:IconCombo ID=\"E2\" runat=\"server\" EnumType=\"Orders|Status\" />"
-                + "<v:MultiSelectEnumField ID=\"E3\" runat=\"server\" EnumType=\"Demo.OrderStatus\" /><v:EnumField ID=\"E4\" runat=\"server\" EnumType=\"Demo.Nothing\" />"
+                + "<v:MultiSelectEnumField ID=\"E3\" runat=\"server\" EnumType=\"Demo.OrderStatus\" /><v:EnumField ID=\"E4\" runat=\"server\" EnumType=\"Demo.Nothing\" /><v:EnumField ID=\"E5\" runat=\"server\" EnumType=\"Bills#NoSuchFilter\" />"
                 + "<v:CheckboxGroup ID=\"C\" runat=\"server\" EnumType=\"Demo.OrderStatus\" /><v:RadioGroup ID=\"R\" runat=\"server\" EnumType=\"Demo.OrderStatus\" DataIndex=\"Status\" />");
             string store = "store:[[\"Open\",\"Offen\"],[\"Closed\",\"Geschlossen\"]]";
 
@@ -65,6 +65,7 @@ namespace VALRELIO.Runtime.WebControls.Tests
             Assert.Contains("new Ext.ux.form.IconCombo({id:\"E2\",xtype:\"iconcombo\"," + store + ",enumType:\"Orders|Status\",displayIcons:[]});", page);
             Assert.Contains("{id:\"E3\",xtype:\"netmulticombo\"," + store, page);
             Assert.Contains("{id:\"E4\",xtype:\"enumfield\",store:[],enumType:\"Demo.Nothing\"}", page);
+            Assert.Contains("{id:\"E5\",xtype:\"enumfield\",store:[],enumType:\"Bills#NoSuchFilter\"}", page);
             Assert.Contains("enumItems:\"[{name:'Open',boxLabel:'Offen',inputValue:'0'},{name:'Closed',boxLabel:'Geschlossen',inputValue:'1'}]\"", page);
             Assert.Contains("enumItems:[{name:'Status_OrderStatus',boxLabel:'Offen',inputValue:'Open'},{name:'Status_OrderStatus',boxLabel:'Geschlossen',inputValue:'Closed'}]", page);
         }

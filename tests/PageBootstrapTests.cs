@@ -43,10 +43,11 @@ namespace VALRELIO.Runtime.WebControls.Tests
             Assert.Contains("href=\"/resource/gtpnet/resources/css/xtheme-gray-embedded-css/valrelio.axd?v=100\"", page);
             Assert.Contains("Ext.net.ResourceMgr.init({pageName:\"Orders\",pageNamespace:\"Demo.Pages\",pageWidth:\"800\",pageHeight:\"600\",cultureKey:\"de_DE\",extendData:[],bizComp:\"crm\",", page);
 
-            string english = PageHost.Render("ResourcesPlain.aspx", Head + "<v:ResourceManager runat=\"server\" CleanResourceUrl=\"false\" Locale=\"en-US\" />" + Foot).Body;
+            string english = PageHost.Render("ResourcesPlain.aspx", Head + "<v:ResourceManager runat=\"server\" CleanResourceUrl=\"false\" Locale=\"en-US\" RenderStyles=\"FilePath\" Theme=\"Gray\" />" + Foot).Body;
 
             Assert.Contains("src=\"/WebResource.axd?d=", english);
             Assert.DoesNotContain("gtpnet-lang", english);
+            Assert.Contains("href=\"/Ext.Net/gtpnet/resources/css/xtheme-gray-embedded.css\"", english);
         }
 
         [Fact]

@@ -15,9 +15,10 @@ namespace VALRELIO.Runtime.WebControls.Tests
 <v:Container><LayoutConfig><v:LayoutConfig /></LayoutConfig><Items>
 <v:Checkbox /><v:Radio /><v:Hidden /><v:NumberField /><v:TextArea /><v:TimeField /><v:SpinnerField /><v:SliderField /><v:DropDownField /><v:MultiCombo /><v:CompositeField />
 <v:TriggerField><Triggers><v:FieldTrigger /></Triggers></v:TriggerField><v:MultiSelect><SelectedItems><v:SelectedListItem /></SelectedItems></v:MultiSelect>
-<v:HyperLink /><v:Image /><v:ProgressBar /><v:Slider /><v:ColorPalette /><v:FlashComponent /><v:Editor /><v:DataView />
+<v:HyperLink Text=""HyperLink"" /><v:Image /><v:ProgressBar /><v:Slider /><v:ColorPalette /><v:FlashComponent /><v:Editor /><v:DataView />
 <v:ListView><Columns><v:ListViewColumn /><v:ListViewBooleanColumn /><v:ListViewDateColumn /><v:ListViewNumberColumn /></Columns></v:ListView>
 </Items></v:Container>
+<v:Panel ID=""Frame"" Title=""Frame""><Content><v:TextField ID=""Consignee"" DataIndex=""Consignee"" /></Content></v:Panel>
 <v:FieldSet><LayoutConfig><v:FormLayoutConfig /></LayoutConfig></v:FieldSet>
 <v:ButtonGroup><LayoutConfig><v:HBoxLayoutConfig /></LayoutConfig><Items><v:SplitButton /><v:CycleButton /><v:LinkButton /><v:ImageButton /></Items></v:ButtonGroup>
 <v:TabPanel><LayoutConfig><v:CardLayoutConfig /></LayoutConfig></v:TabPanel>
@@ -33,7 +34,7 @@ namespace VALRELIO.Runtime.WebControls.Tests
 <v:GridView><HeaderRows><v:HeaderRow><Columns><v:HeaderColumn /></Columns></v:HeaderRow></HeaderRows><HeaderGroupRows><v:HeaderGroupRow /></HeaderGroupRows></v:GridView>
 <v:GroupingView /><v:BufferView /><v:RowSelectionModel /><v:CheckboxSelectionModel /><v:CellSelectionModel /><v:DefaultSelectionModel /><v:MultiSelectionModel /><v:RowExpander />
 <v:TreePanel><Root><v:TreeNode><Nodes><v:AsyncTreeNode><Loader><v:TreeLoader DataUrl=""a"" /></Loader></v:AsyncTreeNode><v:AsyncTreeNode><Loader><v:PageTreeLoader /></Loader><UIProvider><v:TreeNodeUIProvider /></UIProvider></v:AsyncTreeNode><v:AsyncTreeNode><Loader><v:WebServiceTreeLoader /></Loader></v:AsyncTreeNode></Nodes></v:TreeNode></Root></v:TreePanel>
-<v:AnchorLayout><Anchors><v:Anchor /></Anchors></v:AnchorLayout><v:CardLayout><Items><v:Cell /></Items></v:CardLayout><v:HBoxLayout><Items><v:BoxItem /></Items></v:HBoxLayout><v:VBoxLayout><Items><v:LayoutColumn /></Items></v:VBoxLayout><v:RowLayout><Items><v:LayoutRow /></Items></v:RowLayout><v:ContainerLayout />
+<v:AnchorLayout><Anchors><v:Anchor><!-- Single Control Here --><v:TextField ID=""InAnchor"" /></v:Anchor></Anchors></v:AnchorLayout><v:CardLayout><Items><v:Cell /></Items></v:CardLayout><v:HBoxLayout><Items><v:BoxItem /></Items></v:HBoxLayout><v:VBoxLayout><Items><v:LayoutColumn /></Items></v:VBoxLayout><v:RowLayout><Items><v:LayoutRow /></Items></v:RowLayout><v:ContainerLayout />
 <v:ObjectHolder /><v:History /><v:KeyMap><v:KeyBinding /></v:KeyMap><v:KeyNav /><v:ClickRepeater /><v:DragTracker /><v:Resizable /><v:TaskManager><Tasks><v:Task /></Tasks></v:TaskManager>
 <v:DD /><v:DDProxy /><v:DragSource /><v:DragZone /><v:DropTarget /><v:DropZone /><v:XScript><script>var x;</script></v:XScript><v:XTemplate /><v:DomObject />";
 
@@ -62,6 +63,9 @@ namespace VALRELIO.Runtime.WebControls.Tests
             Assert.Contains("root:{children:[{loader:{dataUrl:\"a\"}},{},{}]}", response.Body);
             Assert.Contains("xtype:\"lvlistview\",columns:[{},{},{},{}]", response.Body);
             Assert.Contains("<script>var x;</script>", response.Body);
+            Assert.Contains("{xtype:\"netlink\",text:\"HyperLink\"}", response.Body);
+            Assert.Contains("items:[{id:\"InAnchor\",xtype:\"textfield\"}]", response.Body);
+            Assert.Contains("new Ext.Panel({id:\"Frame\",xtype:\"panel\",title:\"Frame\",contentEl:\"Frame_Content\"});new Ext.form.TextField({id:\"Consignee\",xtype:\"textfield\",dataIndex:\"Consignee\"});", response.Body);
         }
 
         [Fact]
@@ -76,7 +80,8 @@ namespace VALRELIO.Runtime.WebControls.Tests
                 markup = "<%@ Register TagPrefix=\"u\" TagName=\"" + kind + "\" Src=\"~/Wrappers" + kind + ".ascx\" %>" + markup + "<u:" + kind + " ID=\"" + kind + "\" runat=\"server\" />";
             }
 
-            string page = PageHost.Render("WrappersViews.aspx", markup + Foot).Body;
+            // The last view stands in a panel's Content.
+            string page = PageHost.Render("WrappersViews.aspx", markup.Replace("<u:ToolbarView ", "<v:Panel ID=\"Frame\" runat=\"server\"><Content><u:ToolbarView ") + "</Content></v:Panel>" + Foot).Body;
 
             foreach (string kind in kinds)
             {

@@ -17,4 +17,16 @@ namespace Ext.Net
             set { this.ViewState["Html"] = value; }
         }
     }
+
+    public partial class HyperLink
+    {
+        /// <summary>The link's text.</summary>
+        [ConfigOption]
+        [DefaultValue("")]
+        public string Text
+        {
+            get { return (string)this.ViewState["Text"] ?? ""; }
+            set { this.ViewState["Text"] = value; }
+        }
+    }
 }

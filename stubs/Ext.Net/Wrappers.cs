@@ -2,7 +2,7 @@
 // (layout configs and items, readers, proxies, fields, params, tree nodes and loaders, header rows,
 // calendar events, key bindings, tasks, triggers, commands), so that markup can nest them. Each
 // holder is written into its owner's config: a list as an array, a single item as its config.
-// Also a proxy's url, a loader's dataUrl and the script block of XScript.
+// Also the control of an anchor, a proxy's url, a loader's dataUrl and the script block of XScript.
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Web.UI;
@@ -34,12 +34,49 @@ namespace Ext.Net
     {
         private ItemsCollection<LayoutItem> items;
 
-        /// <summary>The layout's anchors, rows, cells, columns or box items.</summary>
+        /// <summary>The layout's anchors, rows, cells, columns or box items; an anchor's control joins the layout's children.</summary>
         [ConfigOption]
         [PersistenceMode(PersistenceMode.InnerProperty)]
         public ItemsCollection<LayoutItem> Items
         {
-            get { return this.items ?? (this.items = new ItemsCollection<LayoutItem>()); }
+            get
+            {
+                if (this.items == null)
+                {
+                    this.items = new ItemsCollection<LayoutItem>();
+                    this.items.AfterItemAdd += item =>
+                    {
+                        Anchor anchor = item as Anchor;
+
+                        if (anchor != null && anchor.Control != null)
+                        {
+                            this.Controls.Add(anchor.Control);
+                        }
+                    };
+                }
+
+                return this.items;
+            }
+        }
+    }
+
+    /// <summary>An anchor holds a single control, and is written as that control's config.</summary>
+    public partial class Anchor : IParserAccessor
+    {
+        [Browsable(false)]
+        public Component Control { get; private set; }
+
+        public override ConfigOptionsCollection ConfigOptions
+        {
+            get { return this.Control != null ? this.Control.ConfigOptions : base.ConfigOptions; }
+        }
+
+        void IParserAccessor.AddParsedSubObject(object obj)
+        {
+            if (obj is Component)
+            {
+                this.Control = (Component)obj;
+            }
         }
     }
 
