@@ -162,6 +162,7 @@ namespace VALRELIO.Runtime.WebControls
             set
             {
                 this.ViewState["DisplayIcons"] = value;
+                this.ViewState.SetItemDirty("DisplayIcons", false);
             }
         }
 

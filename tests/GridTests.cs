@@ -19,7 +19,7 @@ namespace VALRELIO.Runtime.WebControls.Tests
     <v:DateColumn DataIndex=""Created"" DateFormat=""Y-m-d"" />
     <v:EnumColumn DataIndex=""Status"" I18N=""true""><Editor><v:EnumField ID=""StatusEditor"" runat=""server"" EnumType=""Demo.OrderStatus"" /></Editor></v:EnumColumn>
     <v:DataDictColumn DataIndex=""Region"" DictID=""Region"" DisplayField=""value"" />
-    <v:IconColumn DataIndex=""Kind"" Align=""Center"" DisplayType=""Text""><DisplayIcons><v:DisplayIcon Key=""a"" Icon=""Add"" /></DisplayIcons></v:IconColumn>
+    <v:IconColumn DataIndex=""Kind"" Align=""Center"" DisplayType=""Text""><DisplayIcons><v:DisplayIcon Key=""a"" Icon=""Add"" /></DisplayIcons><Editor><v:IconCombo ID=""KindEditor"" runat=""server"" EnumType=""Demo.OrderStatus"" /></Editor></v:IconColumn>
     <v:ProgressColumn DataIndex=""Done"" DecimalPrecision=""1""><Listeners><BeforeRender Handler=""return 1;"" /></Listeners></v:ProgressColumn>
     <v:MemoColumn DataIndex=""Note"" BrowseType=""Html"" />
     <v:ColorColumn DataIndex=""Color"" />
@@ -37,7 +37,7 @@ namespace VALRELIO.Runtime.WebControls.Tests
             {
                 "new Ext.ux.treegrid.ValrelioTreeGridPanel({id:\"Orders\",xtype:\"gtptreegridpanel\",columnPlugins:[10],columns:[{dataIndex:\"Title\",xtype:\"textcolumn\",editor:{xtype:\"textfield\",dataIndex:\"Title\"},hyperLinkOptions:[{items:[]}],summaryType:\"count\"},",
                 "{dataIndex:\"Created\",xtype:\"datecolumn\",hyperLinkOptions:[{items:[]}],dateFormat:\"Y-m-d\"},{dataIndex:\"Status\",xtype:\"enumcolumn\",editor:{id:\"StatusEditor\",xtype:\"enumfield\",store:[[\"Open\",\"Offen\"],[\"Closed\",\"Geschlossen\"]],dataIndex:\"Status\",enumType:\"Demo.OrderStatus\"},hyperLinkOptions:[{items:[]}],i18n:true},{dataIndex:\"Region\",xtype:\"datadictcolumn\",hyperLinkOptions:[{items:[]}],displayField:\"value\",dictID:\"Region\"},",
-                "{dataIndex:\"Kind\",xtype:\"iconcolumn\",hyperLinkOptions:[{items:[]}],align:\"Center\",displayType:\"Text\",displayIcons:[{key:\"a\",iconCls:\"icon-add\"}]},",
+                "{dataIndex:\"Kind\",xtype:\"iconcolumn\",editor:{id:\"KindEditor\",xtype:\"iconcombo\",store:[[\"Open\",\"Offen\"],[\"Closed\",\"Geschlossen\"]],dataIndex:\"Kind\",enumType:\"Demo.OrderStatus\",displayIcons:[{key:\"a\",iconCls:\"icon-add\"}]},hyperLinkOptions:[{items:[]}],align:\"Center\",displayType:\"Text\",displayIcons:[{key:\"a\",iconCls:\"icon-add\"}]},",
                 "{dataIndex:\"Done\",xtype:\"progresscolumn\",hyperLinkOptions:[{items:[]}],decimalPrecision:1,listeners:{beforerender:function(data){return 1;}}},{dataIndex:\"Note\",xtype:\"memocolumn\",hyperLinkOptions:[{items:[]}],browseType:\"Html\"},",
                 "{dataIndex:\"Color\",xtype:\"colorcolumn\",hyperLinkOptions:[{items:[]}]},{dataIndex:\"Sum\",xtype:\"expressioncolumn\",hyperLinkOptions:[{items:[]}],expression:\"a+b\"},{dataIndex:\"Price\",xtype:\"customcolumn\",hyperLinkOptions:[{items:[]}],format:\"0.00\"},{xtype:\"imagecommandcolumn\"}],",
                 "dataSource:\"Orders\",masterColumnID:\"Title\",keyField:\"Id\",selectMode:\"Checkbox\",listeners:{initloader:function(tree){tree.getLoader().load();}}});",
