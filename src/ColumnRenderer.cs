@@ -55,6 +55,7 @@ public class ColumnRenderer : Renderer
   {
     if (Fn.Length == 0)
       return base.ToConfigString();
+    string fn = Fn;
     StringBuilder sb = new StringBuilder();
     if (!Fn.StartsWith("'") && !Fn.Trim().EndsWith("'"))
     {
@@ -71,16 +72,16 @@ public class ColumnRenderer : Renderer
         sb.Append(string.Format(@" return {0}(v,metadata, record, rowIndex, colIndex, store);", Fn));
 
       sb.Append("}");
-      Fn = sb.ToString();
+      fn = sb.ToString();
       // Cleared so the builder can be reused for the scoped object.
       sb.Clear();
     }
 
     if (string.IsNullOrEmpty(Scope))
-      return base.ToConfigString();
+      return fn;
 
     sb.Append("{");
-    sb.Append(string.Format("fn:{0},", Fn));
+    sb.Append(string.Format("fn:{0},", fn));
     // Scope is written raw, so it must be a script expression.
     sb.Append(string.Format("scope:{0}", Scope));
     sb.Append("}");

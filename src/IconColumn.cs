@@ -114,11 +114,10 @@ namespace VALRELIO.Runtime.WebControls
         {
             get
             {
-                // Each read also pushes the icons into the first editor; that editor must be an
-                // IconCombo, or the cast yields null and the assignment throws.
+                // Each read also pushes the icons into the first editor when it is an IconCombo.
                 DisplayIcons icons = (DisplayIcons)(this.ViewState["DisplayIcons"] ?? (this.ViewState["DisplayIcons"] = new DisplayIcons()));
                 // Column and cell editor show the same icon set because of this copy.
-                if (this.Editor.Count > 0)
+                if (this.Editor.Count > 0 && this.Editor[0] is IconCombo)
                 {
                     (this.Editor[0] as IconCombo).DisplayIcons = icons;
                 }

@@ -34,7 +34,7 @@ namespace VALRELIO.Runtime.WebControls
         [Description(" ")]
         [NotifyParentProperty(true)]
         [ListenerArgument(0, "e", typeof(object))]
-        [ListenerArgument(0, "result", typeof(object))]
+        [ListenerArgument(1, "result", typeof(object))]
         [TypeConverter(typeof(ExpandableObjectConverter))]
         [PersistenceMode(PersistenceMode.InnerProperty)]
         [ConfigOption("upload", typeof(ListenerJsonConverter))]

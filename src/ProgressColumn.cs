@@ -22,7 +22,7 @@ namespace VALRELIO.Runtime.WebControls
       {
         var c = base.ConfigOptions;
         c.Add("decimalPrecision", new ConfigOption("decimalPrecision", new SerializationOptions("decimalPrecision"), 2, DecimalPrecision));
-        c.Add("isPercentage ", new ConfigOption("isPercentage ", new SerializationOptions("isPercentage "), true, IsPercentage));
+        c.Add("isPercentage", new ConfigOption("isPercentage", new SerializationOptions("isPercentage"), true, IsPercentage));
         c.Add("multiColor", new ConfigOption("multiColor", new SerializationOptions("multiColor"), false, MultiColor));
         c.Add("listeners", new ConfigOption("listeners", new SerializationOptions("listeners", JsonMode.Object), null, Listeners));
 

@@ -666,12 +666,12 @@ namespace VALRELIO.Runtime.WebControls
             if (VALRELIO.Runtime.Common.Context.DataContextManager.SessionContext != null)
             {
                 scripts.Append("Valrelio.net.Global.PageContext={");
-                scripts.Append(" userId:'" + VALRELIO.Runtime.Common.Context.DataContextManager.SessionContext.UserID + "',");
-                scripts.Append(" userName:'" + VALRELIO.Runtime.Common.Context.DataContextManager.SessionContext.UserName + "',");
-                scripts.Append(" userCode:'" + VALRELIO.Runtime.Common.Context.DataContextManager.SessionContext.UserCode + "',");
-                scripts.Append(" deptId:'" + VALRELIO.Runtime.Common.Context.DataContextManager.SessionContext.GetDeptId() + "',");
-                scripts.Append(" deptName:'" + VALRELIO.Runtime.Common.Context.DataContextManager.SessionContext.GetDeptName() + "',");
-                scripts.Append(" deptFullName:'" + VALRELIO.Runtime.Common.Context.DataContextManager.SessionContext.GetDeptFullName() + "'");
+                scripts.Append(" userId:'" + HttpUtility.JavaScriptStringEncode(VALRELIO.Runtime.Common.Context.DataContextManager.SessionContext.UserID) + "',");
+                scripts.Append(" userName:'" + HttpUtility.JavaScriptStringEncode(VALRELIO.Runtime.Common.Context.DataContextManager.SessionContext.UserName) + "',");
+                scripts.Append(" userCode:'" + HttpUtility.JavaScriptStringEncode(VALRELIO.Runtime.Common.Context.DataContextManager.SessionContext.UserCode) + "',");
+                scripts.Append(" deptId:'" + HttpUtility.JavaScriptStringEncode(VALRELIO.Runtime.Common.Context.DataContextManager.SessionContext.GetDeptId()) + "',");
+                scripts.Append(" deptName:'" + HttpUtility.JavaScriptStringEncode(VALRELIO.Runtime.Common.Context.DataContextManager.SessionContext.GetDeptName()) + "',");
+                scripts.Append(" deptFullName:'" + HttpUtility.JavaScriptStringEncode(VALRELIO.Runtime.Common.Context.DataContextManager.SessionContext.GetDeptFullName()) + "'");
 
 
                 string[] fullNames = new string[Inherits.Count + 1];
@@ -687,7 +687,7 @@ namespace VALRELIO.Runtime.WebControls
                 {
                     foreach (var pair in dict)
                     {
-                        scripts.Append("," + pair.Key + ":'" + pair.Value + "'");
+                        scripts.Append("," + pair.Key + ":'" + HttpUtility.JavaScriptStringEncode(pair.Value) + "'");
                     }
                 }
 
@@ -819,7 +819,7 @@ namespace VALRELIO.Runtime.WebControls
 
             if (rm is ResourceManager)
             {
-                RegisterValrelioEvents(manager as ResourceManager);
+                RegisterValrelioEvents(rm as ResourceManager);
             }
             else
             {
@@ -1014,7 +1014,7 @@ namespace VALRELIO.Runtime.WebControls
         {
             if (dataItem.ChildDataItems.Count > 0)
             {
-                sb.Append(string.Format("id:'{0}',text:'{1}',children:[", dataItem.ItemKey, dataItem.ItemValue));
+                sb.Append(string.Format("id:'{0}',text:'{1}',children:[", HttpUtility.JavaScriptStringEncode(dataItem.ItemKey), HttpUtility.JavaScriptStringEncode(dataItem.ItemValue)));
                 for (int i = 0; i < dataItem.ChildDataItems.Count; i++)
                 {
                     sb.Append("{");
@@ -1027,7 +1027,7 @@ namespace VALRELIO.Runtime.WebControls
             }
             else
             {
-                sb.Append(string.Format("id:'{0}',text:'{1}',leaf:true,cls:'file'", dataItem.ItemKey, dataItem.ItemValue));
+                sb.Append(string.Format("id:'{0}',text:'{1}',leaf:true,cls:'file'", HttpUtility.JavaScriptStringEncode(dataItem.ItemKey), HttpUtility.JavaScriptStringEncode(dataItem.ItemValue)));
             }
         }
 
@@ -1405,7 +1405,7 @@ namespace VALRELIO.Runtime.WebControls
                     data.Append("[");
                     foreach (var item in info.Items)
                     {
-                        text = item.Alias.GetValue(GetCultureInfo());
+                        text = HttpUtility.JavaScriptStringEncode(item.Alias.GetValue(GetCultureInfo()));
                         data.Append("{");
                         data.Append(string.Format("name:'{0}',boxLabel:'{1}',inputValue:'{2}'",
                             item.Name,
@@ -1414,7 +1414,10 @@ namespace VALRELIO.Runtime.WebControls
                         data.Append("},");
                     }
 
-                    data.Remove(data.Length - 1, 1);
+                    if (data.ToString().EndsWith(","))
+                    {
+                        data.Remove(data.Length - 1, 1);
+                    }
                     data.Append("]");
                     return data.ToString();
                 }
@@ -1436,7 +1439,7 @@ namespace VALRELIO.Runtime.WebControls
 
                 foreach (var item in info.Items)
                 {
-                    text = item.Alias.GetValue(GetCultureInfo());
+                    text = HttpUtility.JavaScriptStringEncode(item.Alias.GetValue(GetCultureInfo()));
                     data.Append("{");
                     data.Append(string.Format("name:'{0}',boxLabel:'{1}',inputValue:'{2}'",
                         name,
@@ -1445,7 +1448,10 @@ namespace VALRELIO.Runtime.WebControls
                     data.Append("},");
                 }
 
-                data.Remove(data.Length - 1, 1);
+                if (data.ToString().EndsWith(","))
+                {
+                    data.Remove(data.Length - 1, 1);
+                }
                 data.Append("]");
                 return data.ToString();
             }

@@ -59,13 +59,13 @@ namespace VALRELIO.Runtime.WebControls
         [Description("")]
         public override void AddRange(IEnumerable<T> collection)
         {
-            // The sequence is walked a second time to assign Parent. A sequence that can only be
-            // read once would have no items left for this loop.
-            base.AddRange(collection);
+            // The sequence is read once into a list, so Parent is assigned to the items stored.
+            List<T> items = new List<T>(collection);
+            base.AddRange(items);
 
             if (this.Parent != null)
             {
-                foreach (T item in collection)
+                foreach (T item in items)
                 {
                     item.Parent = this.Parent;
                 }

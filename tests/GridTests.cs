@@ -20,12 +20,13 @@ namespace VALRELIO.Runtime.WebControls.Tests
     <v:EnumColumn DataIndex=""Status"" I18N=""true""><Editor><v:EnumField ID=""StatusEditor"" runat=""server"" EnumType=""Demo.OrderStatus"" /></Editor></v:EnumColumn>
     <v:DataDictColumn DataIndex=""Region"" DictID=""Region"" DisplayField=""value"" />
     <v:IconColumn DataIndex=""Kind"" Align=""Center"" DisplayType=""Text""><DisplayIcons><v:DisplayIcon Key=""a"" Icon=""Add"" /></DisplayIcons><Editor><v:IconCombo ID=""KindEditor"" runat=""server"" EnumType=""Demo.OrderStatus"" /></Editor></v:IconColumn>
-    <v:ProgressColumn DataIndex=""Done"" DecimalPrecision=""1""><Listeners><BeforeRender Handler=""return 1;"" /></Listeners></v:ProgressColumn>
+    <v:ProgressColumn DataIndex=""Done"" DecimalPrecision=""1"" IsPercentage=""false""><Listeners><BeforeRender Handler=""return 1;"" /></Listeners></v:ProgressColumn>
     <v:MemoColumn DataIndex=""Note"" BrowseType=""Html"" />
     <v:ColorColumn DataIndex=""Color"" />
     <v:ExpressionColumn DataIndex=""Sum"" Expression=""a+b"" />
     <v:CustomColumn DataIndex=""Price"" Format=""0.00"" />
     <v:ImageCommandColumn />
+    <v:IconColumn DataIndex=""Mark""><Editor><v:TextField runat=""server"" /></Editor></v:IconColumn>
   </Columns></ColumnModel>
 </v:TreeGridPanel>
 <v:TreePanel ID=""Tree"" runat=""server"" DataSource=""Regions"" KeyField=""Key"" ParentKeyField=""Parent"" LeafIcon=""Page"" BranchIconCls=""folder"">
@@ -38,8 +39,8 @@ namespace VALRELIO.Runtime.WebControls.Tests
                 "new Ext.ux.treegrid.ValrelioTreeGridPanel({id:\"Orders\",xtype:\"gtptreegridpanel\",columnPlugins:[10],columns:[{dataIndex:\"Title\",xtype:\"textcolumn\",editor:{xtype:\"textfield\",dataIndex:\"Title\"},hyperLinkOptions:[{items:[]}],summaryType:\"count\"},",
                 "{dataIndex:\"Created\",xtype:\"datecolumn\",hyperLinkOptions:[{items:[]}],dateFormat:\"Y-m-d\"},{dataIndex:\"Status\",xtype:\"enumcolumn\",editor:{id:\"StatusEditor\",xtype:\"enumfield\",store:[[\"Open\",\"Offen\"],[\"Closed\",\"Geschlossen\"]],dataIndex:\"Status\",enumType:\"Demo.OrderStatus\"},hyperLinkOptions:[{items:[]}],i18n:true},{dataIndex:\"Region\",xtype:\"datadictcolumn\",hyperLinkOptions:[{items:[]}],displayField:\"value\",dictID:\"Region\"},",
                 "{dataIndex:\"Kind\",xtype:\"iconcolumn\",editor:{id:\"KindEditor\",xtype:\"iconcombo\",store:[[\"Open\",\"Offen\"],[\"Closed\",\"Geschlossen\"]],dataIndex:\"Kind\",enumType:\"Demo.OrderStatus\",displayIcons:[{key:\"a\",iconCls:\"icon-add\"}]},hyperLinkOptions:[{items:[]}],align:\"Center\",displayType:\"Text\",displayIcons:[{key:\"a\",iconCls:\"icon-add\"}]},",
-                "{dataIndex:\"Done\",xtype:\"progresscolumn\",hyperLinkOptions:[{items:[]}],decimalPrecision:1,listeners:{beforerender:function(data){return 1;}}},{dataIndex:\"Note\",xtype:\"memocolumn\",hyperLinkOptions:[{items:[]}],browseType:\"Html\"},",
-                "{dataIndex:\"Color\",xtype:\"colorcolumn\",hyperLinkOptions:[{items:[]}]},{dataIndex:\"Sum\",xtype:\"expressioncolumn\",hyperLinkOptions:[{items:[]}],expression:\"a+b\"},{dataIndex:\"Price\",xtype:\"customcolumn\",hyperLinkOptions:[{items:[]}],format:\"0.00\"},{xtype:\"imagecommandcolumn\"}],",
+                "{dataIndex:\"Done\",xtype:\"progresscolumn\",hyperLinkOptions:[{items:[]}],decimalPrecision:1,isPercentage:false,listeners:{beforerender:function(data){return 1;}}},{dataIndex:\"Note\",xtype:\"memocolumn\",hyperLinkOptions:[{items:[]}],browseType:\"Html\"},",
+                "{dataIndex:\"Color\",xtype:\"colorcolumn\",hyperLinkOptions:[{items:[]}]},{dataIndex:\"Sum\",xtype:\"expressioncolumn\",hyperLinkOptions:[{items:[]}],expression:\"a+b\"},{dataIndex:\"Price\",xtype:\"customcolumn\",hyperLinkOptions:[{items:[]}],format:\"0.00\"},{xtype:\"imagecommandcolumn\"},{dataIndex:\"Mark\",xtype:\"iconcolumn\",editor:{xtype:\"textfield\",dataIndex:\"Mark\"},hyperLinkOptions:[{items:[]}],displayIcons:[]}],",
                 "dataSource:\"Orders\",masterColumnID:\"Title\",keyField:\"Id\",selectMode:\"Checkbox\",listeners:{initloader:function(tree){tree.getLoader().load();}}});",
                 "new Ext.ux.tree.ValrelioTreePanel({id:\"Tree\",xtype:\"gtptreepanel\",leafIconCls:\"icon-page\",branchIconCls:\"folder\",dataSource:\"Regions\",keyField:\"Key\",parentKeyField:\"Parent\",iconItems:[{type:\"x\",iconCls:\"icon-add\"},{type:\"y\",iconCls:\"my-y\"}],listeners:{initloader:function(tree){tree.load();}}});"
             })
@@ -51,7 +52,8 @@ namespace VALRELIO.Runtime.WebControls.Tests
         [Fact]
         public void ColumnRendererWrapsItsFunction()
         {
-            string page = PageHost.Render("GridsRenderers.aspx", Head + @"
+            // The page writes the grid's config once itself before the page does; the renderers stay the same.
+            string page = PageHost.Render("GridsRenderers.aspx", Head.Replace("%>\n", "%>\n<script runat=\"server\">void Page_PreRender() { Grid.ToConfigString(); }</script>\n") + @"
 <v:TreeGridPanel ID=""Grid"" runat=""server""><ColumnModel><Columns>
   <v:Column DataIndex=""a""><Renderer Fn=""plain"" /></v:Column>
   <v:TemplateColumn DataIndex=""b""><Renderer Handler=""return value;"" /></v:TemplateColumn>

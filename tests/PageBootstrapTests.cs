@@ -77,14 +77,14 @@ namespace VALRELIO.Runtime.WebControls.Tests
         public void BootstrapCarriesParamsUserContextInheritsDictionariesAndListeners()
         {
             string page = PageHost.Render("Demo/Pages/Boot.aspx",
-                "<%@ Page Language=\"C#\" %><script runat=\"server\">void Page_Init() { Session[\"VALRELIO.SessionContext\"] = new VALRELIO.Services.Identification.Context.UserContext { UserID = \"u1\", UserName = \"Ann\", UserCode = \"A01\", DeptId = \"d1\", DeptName = \"Sales\", DeptFullName = \"Acme/Sales\" }; }</script>"
+                "<%@ Page Language=\"C#\" %><script runat=\"server\">void Page_Init() { Session[\"VALRELIO.SessionContext\"] = new VALRELIO.Services.Identification.Context.UserContext { UserID = \"u1\", UserName = \"Ann O'Neil\", UserCode = \"A01\", DeptId = \"d1\", DeptName = \"Sales <EU>\", DeptFullName = \"Acme/Sales\" }; }</script>"
                 + Head.Substring(Head.IndexOf('\n')) + "<v:ResourceManager runat=\"server\" PageName=\"Boot\"><Inherits><v:Inherit PageFullName=\"Demo.Base.Order\" /></Inherits>"
                 + "<Dictionaries><v:Dictionary DictID=\"Region\" /><v:Dictionary DictID=\"Unknown\" /></Dictionaries>"
                 + "<Listeners><BeforeAjaxRequest Handler=\"return ok(el);\" /><WindowResize Handler=\"fit(width);\" /></Listeners></v:ResourceManager>" + Foot,
                 "_client_params_=orderId,mode&orderId=42&mode=edit").Body;
 
             Assert.Contains("Valrelio.net.Global.Params[\"orderId\"]=\"42\";Valrelio.net.Global.Params[\"mode\"]=\"edit\";", page);
-            Assert.Contains("Valrelio.net.Global.PageContext={ userId:'u1', userName:'Ann', userCode:'A01', deptId:'d1', deptName:'Sales', deptFullName:'Acme/Sales',region:'EU'};", page);
+            Assert.Contains("Valrelio.net.Global.PageContext={ userId:'u1', userName:'Ann O\\u0027Neil', userCode:'A01', deptId:'d1', deptName:'Sales \\u003cEU\\u003e', deptFullName:'Acme/Sales',region:'EU'};", page);
             Assert.Contains("Valrelio.net.Global.Inherits=['Demo.Base.Order'];", page);
             Assert.Contains("Valrelio.net.Global.Dictionaries=[{'dictid':'Region','dictData':[{id:'EU',text:'Europe',children:[{id:'DE',text:'Germany',leaf:true,cls:'file'}]},{id:'US',text:'United States',leaf:true,cls:'file'}]}];", page);
             Assert.Contains("Valrelio.net.Global.onBeforeClientInitScript({beforeajaxrequest:function(el,type,action,extraParams,o){return ok(el);}});", page);
