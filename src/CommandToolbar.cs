@@ -11,10 +11,10 @@ namespace VALRELIO.Runtime.WebControls
 {
     /// <summary>
     /// Toolbar with buttons aligned to the right and the "x-panel-btns" container class by default.
-    /// It shares the plain toolbar's toolbox markup and icon.
+    /// It shares the plain toolbar's toolbox icon.
     /// </summary>
     [Meta]
-    [ToolboxData("<{0}:Toolbar runat=\"server\"><Items></Items></{0}:Toolbar>")]
+    [ToolboxData("<{0}:CommandToolbar runat=\"server\"><Items></Items></{0}:CommandToolbar>")]
     [ToolboxBitmap(typeof(CommandToolbar), "Build.Resources.ToolboxIcons.Toolbar.bmp")]
     [Designer(typeof(EmptyDesigner))]
     [Description(" ")]

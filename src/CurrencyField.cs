@@ -153,7 +153,7 @@ namespace VALRELIO.Runtime.WebControls
         [Description(" ")]
         [ConfigOption]
         [NotifyParentProperty(false)]
-        [DefaultValue("")]
+        [DefaultValue(false)]
 
         [Meta]
         public virtual bool AlwaysDisplayDecimals

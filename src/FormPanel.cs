@@ -15,7 +15,7 @@ namespace VALRELIO.Runtime.WebControls
     [Meta]
     [Description("Standard form container.")]
     [ToolboxData(@"<{0}:FormPanel runat=""server"" Title=""Title"" Padding=""5"" ButtonAlign=""Right"" Height=""185"" Width=""300""><Items><{0}:TextField runat=""server"" FieldLabel=""Label"" AnchorHorizontal=""100%"" /></Items><Buttons><{0}:Button runat=""server"" Icon=""Disk"" Text=""Submit"" /></Buttons></{0}:FormPanel>")]
-    [ToolboxBitmap( typeof(FormPanel), "Build.Resourecs.ToolboxIcons.FormPanel.bmp")]
+    [ToolboxBitmap( typeof(FormPanel), "Build.Resources.ToolboxIcons.FormPanel.bmp")]
     [Designer(typeof(EmptyDesigner))]
     public class FormPanel : Ext.Net.FormPanel
     {

@@ -13,7 +13,7 @@ namespace VALRELIO.Runtime.WebControls
     [Description(" ")]
     [Meta]
     [ToolboxData("<{0}:Hidden runat=\"server\" />")]
-    [ToolboxBitmap(typeof(Hidden), "Build.Resourecs.ToolboxIcons.Hidden.bmp")]
+    [ToolboxBitmap(typeof(Hidden), "Build.Resources.ToolboxIcons.Hidden.bmp")]
     [Designer(typeof(HiddenFieldDesigner))]
     [DefaultProperty("Text")]
     [DefaultEvent("ValueChanged")]

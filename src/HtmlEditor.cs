@@ -8,7 +8,7 @@ namespace VALRELIO.Runtime.WebControls
     using DefaultProperty = System.ComponentModel.DefaultPropertyAttribute;
 
     [Meta]
-    [ToolboxBitmap(typeof(HtmlEditor), "Build.Resourecs.ToolboxIcons.HtmlEditor.bmp")]
+    [ToolboxBitmap(typeof(HtmlEditor), "Build.Resources.ToolboxIcons.HtmlEditor.bmp")]
     [Designer(typeof(HtmlEditorDesigner))]
     [Designer(typeof(EmptyDesigner))]
     [ToolboxData("<{0}:HtmlEditor runat=\"server\" />")]

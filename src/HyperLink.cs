@@ -10,7 +10,7 @@ namespace VALRELIO.Runtime.WebControls
     /// Represents a hyperlink control.
     /// </summary>
     [ToolboxData("<{0}:HyperLink runat=\"server\" Text=\"HyperLink\" />")]
-    [ToolboxBitmap(typeof(VALRELIO.Runtime.WebControls.HyperLink), "Build.Resourecs.ToolboxIcons.HyperLink.bmp")]
+    [ToolboxBitmap(typeof(VALRELIO.Runtime.WebControls.HyperLink), "Build.Resources.ToolboxIcons.HyperLink.bmp")]
     [Description(" ")]
     [Designer(typeof(EmptyDesigner))]
     [Meta]

@@ -10,7 +10,7 @@ namespace VALRELIO.Runtime.WebControls
     /// Represents a image control.
     /// </summary>
     [ToolboxData("<{0}:Image runat=\"server\" />")]
-    [ToolboxBitmap(typeof(VALRELIO.Runtime.WebControls.Image), "Build.Resourecs.ToolboxIcons.Image.bmp")]
+    [ToolboxBitmap(typeof(VALRELIO.Runtime.WebControls.Image), "Build.Resources.ToolboxIcons.Image.bmp")]
     [Description(" ")]
     [Designer(typeof(EmptyDesigner))]
     [Meta]

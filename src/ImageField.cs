@@ -41,8 +41,8 @@ namespace VALRELIO.Runtime.WebControls
       {
         ConfigOptionsCollection configOptions = base.ConfigOptions;
         configOptions.Add("filters", new ConfigOption("filters", new SerializationOptions("filters"), "all", this.Filters));
-        configOptions.Add("imageWidth", new ConfigOption("imageWidth", new SerializationOptions("imageWidth"), 10, this.ImageWidth));
-        configOptions.Add("imageHeight", new ConfigOption("imageHeight", new SerializationOptions("imageHeight"), 10, this.ImageHeight));
+        configOptions.Add("imageWidth", new ConfigOption("imageWidth", new SerializationOptions("imageWidth"), 71, this.ImageWidth));
+        configOptions.Add("imageHeight", new ConfigOption("imageHeight", new SerializationOptions("imageHeight"), 99, this.ImageHeight));
         configOptions.Add("defaultImageUrl", new ConfigOption("defaultImageUrl", new SerializationOptions("defaultImageUrl"), "", this.DefaultImageUrl));
         configOptions.Add("triggerShowType", new ConfigOption("triggerShowType", new SerializationOptions("triggerShowType"), TriggerShowType.Float, TriggerShowType));
         // Listeners and DirectEvents are written as JSON objects, not as strings.

@@ -14,7 +14,7 @@ namespace VALRELIO.Runtime.WebControls
   [Description(" ")]
     [MetaAttribute]
   [ToolboxData("<{0}:Label runat=\"server\" />")]
-  [ToolboxBitmap(typeof(Label), "Build.Resourecs.ToolboxIcons.Label.bmp")]
+  [ToolboxBitmap(typeof(Label), "Build.Resources.ToolboxIcons.Label.bmp")]
   [DefaultProperty("Html")]
   [ParseChildren(true, "Html")]
   [PersistChildren(false)]

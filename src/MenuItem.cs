@@ -21,8 +21,8 @@ namespace VALRELIO.Runtime.WebControls
         [Meta]
         public virtual String Action
         {
-            // The getter returns "" when nothing is set, while the declared default is null. So
-            // the value checked against the default is "" rather than null.
+            // The getter returns "" when nothing is set, the same as the default checked in
+            // ConfigOptions, so an unset Action is not sent.
             get { return (ViewState["Action"] as String) ?? ""; }
             set { ViewState["Action"] = value; }
         }
@@ -38,7 +38,7 @@ namespace VALRELIO.Runtime.WebControls
             {
                 ConfigOptionsCollection list = base.ConfigOptions;
 
-                list.Add("action", new ConfigOption("action", new SerializationOptions("action"), null, this.Action));
+                list.Add("action", new ConfigOption("action", new SerializationOptions("action"), "", this.Action));
 
                 return list;
             }

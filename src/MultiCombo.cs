@@ -15,7 +15,7 @@ namespace VALRELIO.Runtime.WebControls
     [Description(" ")]
     [Meta]
     [ToolboxData("<{0}:MultiCombo runat=\"server\"></{0}:MultiCombo>")]
-    [ToolboxBitmap(typeof(VALRELIO.Runtime.WebControls.MultiCombo), "Build.Resourecs.ToolboxIcons.MultiCombo.bmp")]
+    [ToolboxBitmap(typeof(VALRELIO.Runtime.WebControls.MultiCombo), "Build.Resources.ToolboxIcons.MultiCombo.bmp")]
     [Designer(typeof(EmptyDesigner))]
     public class MultiCombo : Ext.Net.MultiCombo
     {

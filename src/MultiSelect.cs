@@ -15,7 +15,7 @@ namespace VALRELIO.Runtime.WebControls
     [Description(" ")]
     [Meta]
     [ToolboxData("<{0}:MultiSelect runat=\"server\"></{0}:MultiSelect>")]
-    [ToolboxBitmap(typeof(VALRELIO.Runtime.WebControls.MultiSelect), "Build.Resourecs.ToolboxIcons.MultiSelect.bmp")]
+    [ToolboxBitmap(typeof(VALRELIO.Runtime.WebControls.MultiSelect), "Build.Resources.ToolboxIcons.MultiSelect.bmp")]
     [ParseChildren(true), PersistChildren(false)]
     [Designer(typeof(EmptyDesigner))]
     public class MultiSelect : Ext.Net.MultiSelect

@@ -11,7 +11,7 @@ namespace VALRELIO.Runtime.WebControls
 	/// <summary>
 	/// Multi-select picker over an enum type. The enum is named by EnumType.
 	/// </summary>
-	[ToolboxData("<{0}:EnumField runat=\"server\"></{0}:MultiChoiceEnumField>")]
+	[ToolboxData("<{0}:MultiSelectEnumField runat=\"server\"></{0}:MultiSelectEnumField>")]
     [ParseChildren(true)]
     [PersistChildren(false)]
     [Description(" ")]

@@ -10,7 +10,7 @@ namespace VALRELIO.Runtime.WebControls
     /// <summary>
     /// Form panel that uses its own client class and carries the name of a query plan.
     /// </summary>
-    [ToolboxBitmap(typeof(FormPanel), "Build.Resourecs.ToolboxIcons.QueryPanel.bmp")]
+    [ToolboxBitmap(typeof(FormPanel), "Build.Resources.ToolboxIcons.QueryPanel.bmp")]
     [Designer(typeof(EmptyDesigner))]
     [ToolboxData("<{0}:QueryPanel runat=\"server\" Title=\"Title\" Padding=\"5\" ButtonAlign=\"Right\" Height=\"185\" Width=\"300\"><Items><{0}:TextField runat=\"server\" FieldLabel=\"Label\" AnchorHorizontal=\"100%\" /></Items><Buttons><{0}:Button runat=\"server\" Icon=\"Disk\" Text=\"Submit\" /></Buttons></{0}:QueryPanel>")]
     [Meta]

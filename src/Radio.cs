@@ -13,7 +13,7 @@ namespace VALRELIO.Runtime.WebControls
     [Description(" ")]
     [Meta]
     [ToolboxData("<{0}:Radio runat=\"server\" />")]
-    [ToolboxBitmap(typeof(VALRELIO.Runtime.WebControls.Radio), "Build.Resourecs.ToolboxIcons.Radio.bmp")]
+    [ToolboxBitmap(typeof(VALRELIO.Runtime.WebControls.Radio), "Build.Resources.ToolboxIcons.Radio.bmp")]
     [ParseChildren(true)]
     [PersistChildren(false)]
     [DefaultProperty("Text")]

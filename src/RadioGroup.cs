@@ -23,7 +23,7 @@ namespace VALRELIO.Runtime.WebControls
   [Designer(typeof(EmptyDesigner))]
   [ToolboxData("<{0}:RadioGroup runat=\"server\" />")]
   [Designer(typeof(EmptyDesigner))]
-  [ToolboxBitmap(typeof(RadioGroup), "Build.Resourecs.ToolboxIcons.RadioGroup.bmp")]
+  [ToolboxBitmap(typeof(RadioGroup), "Build.Resources.ToolboxIcons.RadioGroup.bmp")]
   public class RadioGroup : Ext.Net.RadioGroup
   {
     [JsonIgnore]

@@ -14,7 +14,7 @@ namespace VALRELIO.Runtime.WebControls
     [Description(" ")]
     [Meta]
     [ToolboxData("<{0}:SliderField runat=\"server\" />")]
-    [ToolboxBitmap(typeof(VALRELIO.Runtime.WebControls.SliderField), "Build.Resourecs.ToolboxIcons.SliderField.bmp")]
+    [ToolboxBitmap(typeof(VALRELIO.Runtime.WebControls.SliderField), "Build.Resources.ToolboxIcons.SliderField.bmp")]
     [SupportsEventValidation()]
     [Designer(typeof(EmptyDesigner))]
     public class SliderField : Ext.Net.SliderField

@@ -19,7 +19,7 @@ namespace VALRELIO.Runtime.WebControls
     [ToolboxData("<{0}:TextArea runat=\"server\" />")]
     [ParseChildren(true)]
     [PersistChildren(false)]
-    [ToolboxBitmap(typeof(VALRELIO.Runtime.WebControls.TextArea), "Build.Resourecs.ToolboxIcons.TextArea.bmp")]
+    [ToolboxBitmap(typeof(VALRELIO.Runtime.WebControls.TextArea), "Build.Resources.ToolboxIcons.TextArea.bmp")]
     [SupportsEventValidation()]
     [Designer(typeof(TextAreaDesigner))]
     public class TextArea : Ext.Net.TextArea

@@ -456,8 +456,8 @@ namespace VALRELIO.Runtime.WebControls
                 // The two proxy entries are sent as leafIconCls and branchIconCls, so the client
                 // gets the resolved CSS class rather than the Icon enum or the raw Cls string.
                 ConfigOptionsCollection configOptions = base.ConfigOptions;
-                configOptions.Add("leafIconClsProxy", new ConfigOption("leafIconClsProxy", new SerializationOptions("leafIconCls"), Icon.None, this.LeafIconClsProxy));
-                configOptions.Add("branchIconClsProxy", new ConfigOption("branchIconClsProxy", new SerializationOptions("branchIconCls"), Icon.None, this.BranchIconClsProxy));
+                configOptions.Add("leafIconClsProxy", new ConfigOption("leafIconClsProxy", new SerializationOptions("leafIconCls"), "", this.LeafIconClsProxy));
+                configOptions.Add("branchIconClsProxy", new ConfigOption("branchIconClsProxy", new SerializationOptions("branchIconCls"), "", this.BranchIconClsProxy));
                 configOptions.Add("dataSource", new ConfigOption("dataSource", new SerializationOptions("dataSource"), "", this.DataSource));
                 configOptions.Add("keyField", new ConfigOption("keyField", new SerializationOptions("keyField"), "", this.KeyField));
                 configOptions.Add("parentKeyField", new ConfigOption("parentKeyField", new SerializationOptions("parentKeyField"), "", this.ParentKeyField));

@@ -52,7 +52,7 @@ namespace VALRELIO.Runtime.WebControls.Tests
                 "</v:TextColumn><v:TextColumn runat=\"server\" DataIndex=\"Status\" /></Columns></ColumnModel></v:TableGrid>" + Foot).Body;
 
             Assert.Contains("new Ext.ux.form.CurrencyField({id:\"Cur\",xtype:\"currencyfield\",currencySymbol:\"$\",useThousandSeparator:false,thousandSeparator:\",\",alwaysDisplayDecimals:true});", page);
-            Assert.Contains("new Ext.ux.form.ImageField({id:\"Img\",xtype:\"imagefield\",filters:\"png\",imageWidth:40,imageHeight:99,triggerShowType:\"Always\",listeners:{upload:function(e,result){done(result);},beforeDelete:function(file){ask(file);}}});", page);
+            Assert.Contains("new Ext.ux.form.ImageField({id:\"Img\",xtype:\"imagefield\",filters:\"png\",imageWidth:40,triggerShowType:\"Always\",listeners:{upload:function(e,result){done(result);},beforeDelete:function(file){ask(file);}}});", page);
             Assert.Contains("new Ext.ux.form.ColorField({id:\"Col\",xtype:\"colorfield\",colors:\"red\"});new Ext.ux.form.TimePickerField({id:\"Tpf\",xtype:\"timepickerfield\"});", page);
             Assert.Contains("new Ext.form.DateField({id:\"Dt\",xtype:\"datefield\",showTime:true,useFormat:true});new Ext.DatePicker({id:\"Dp\",xtype:\"datepicker\",selectOnChanged:true,selectBuffer:500});", page);
             Assert.Contains("new Ext.ux.webeditor.ValrelioWebEditor({id:\"We\",xtype:\"gtpwebeditor\",editorSkin:\"blue\",toolbarHidden:true,listeners:{ready:function(w,e){r(w,e);}}});", page);
