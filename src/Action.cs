@@ -261,11 +261,6 @@ namespace VALRELIO.Runtime.WebControls
                     return Ext.Net.ResourceManager.GetIconClassName(this.Icon);
                 }
 
-                if (! string.IsNullOrEmpty(this.IconCls))
-                {
-                    return this.IconCls;
-                }
-
                 return this.IconCls;
             }
         }

@@ -27,9 +27,7 @@ namespace VALRELIO.Runtime.WebControls
         {
             get
             {
-                ConfigOptionsCollection baseOptions = base.ConfigOptions;
-              
-                return baseOptions;
+                return base.ConfigOptions;
             }
         }
 

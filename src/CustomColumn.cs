@@ -64,9 +64,7 @@ namespace VALRELIO.Runtime.WebControls
             get
             {
                 // The direct cast yields null when Format was never set.
-                string v = (string)ViewState["Format"];
-
-                return (v == null) ? null : v;
+                return (string)ViewState["Format"];
             }
             set
             {

@@ -24,10 +24,9 @@ namespace VALRELIO.Runtime.WebControls
         {
             get
             {
-                ConfigOptionsCollection props = base.ConfigOptions;
                 // No extra options; the client behaviour comes entirely from the custom class
                 // below.
-                return props;
+                return base.ConfigOptions;
             }
         }
         #endregion

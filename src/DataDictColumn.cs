@@ -70,10 +70,9 @@ namespace VALRELIO.Runtime.WebControls
         {
             get
             {
-                object o = this.ViewState["DisplayField"];
                 // Keeps null distinct from "", so "not set" and "set to empty" stay different
                 // values.
-                return (o == null ? null : (string)o);
+                return (string)this.ViewState["DisplayField"];
             }
 
             set

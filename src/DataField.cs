@@ -264,10 +264,8 @@ namespace VALRELIO.Runtime.WebControls
             {
                 // Unlike its neighbours, IsCollection does no ResourceManager lookup; an unset
                 // value is always false.
-                bool defaultValue = false;
-
                 object v = ViewState["IsCollection"];
-                return (v == null) ? defaultValue : (bool)v;
+                return (v == null) ? false : (bool)v;
             }
             set
             {

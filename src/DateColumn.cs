@@ -57,16 +57,8 @@ namespace VALRELIO.Runtime.WebControls
         {
             get
             {
-                string dateFormat = (string)this.ViewState["DateFormat"];
-
-
                 // An unset format stays null rather than becoming an empty string.
-                if (dateFormat == null)
-                {
-                    dateFormat = null;
-                }
-
-                return dateFormat;
+                return (string)this.ViewState["DateFormat"];
             }
             set
             {

@@ -114,13 +114,7 @@ namespace VALRELIO.Runtime.WebControls
                     // Converts the enum to Ext.NET's generated CSS class name for that icon.
                     return Ext.Net.ResourceManager.GetIconClassName(Icon);
                 }
-                // Both remaining paths return IconCls. With neither IconCls nor Icon set, the
-                // result is "".
-                if (!string.IsNullOrEmpty(IconCls))
-                {
-                    return IconCls;
-                }
-
+                // Otherwise IconCls. With neither IconCls nor Icon set, the result is "".
                 return IconCls;
             }
 

@@ -57,17 +57,9 @@ namespace VALRELIO.Runtime.WebControls
         {
             get
             {
-                string expression = (string)this.ViewState["Expression"];
-
-
                 // An unset expression stays null, not empty string; this differs from the declared
                 // DefaultValue of "".
-                if (expression == null)
-                {
-                    expression = null;
-                }
-
-                return expression;
+                return (string)this.ViewState["Expression"];
             }
             set
             {

@@ -29,10 +29,7 @@ namespace VALRELIO.Runtime.WebControls
         {
             get
             {
-                ConfigOptionsCollection props = base.ConfigOptions;
-
-
-                return props;
+                return base.ConfigOptions;
             }
         }
         #endregion

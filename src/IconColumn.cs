@@ -8,8 +8,6 @@ namespace VALRELIO.Runtime.WebControls
     [Description("")]
     public class IconColumn : ValrelioColumn, IIcon
     {
-        private DisplayIcons displayIcons;
-
         #region Standard Props
         public override ConfigOptionsCollection ConfigOptions
         {

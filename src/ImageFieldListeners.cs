@@ -23,8 +23,7 @@ namespace VALRELIO.Runtime.WebControls
             get
             {
                 // Created lazily, so that reading the property never returns null.
-                var created0 = (this.beforeupload == null);
-                if (created0) this.beforeupload = new ComponentListener();
+                if (this.beforeupload == null) this.beforeupload = new ComponentListener();
                 return this.beforeupload;
             }
         }
@@ -42,8 +41,7 @@ namespace VALRELIO.Runtime.WebControls
         {
             get
             {
-                var created0 = (this.upload == null);
-                if (created0) this.upload = new ComponentListener();
+                if (this.upload == null) this.upload = new ComponentListener();
                 return this.upload;
             }
         }
@@ -59,8 +57,7 @@ namespace VALRELIO.Runtime.WebControls
         {
             get
             {
-                var created0 = (this.beforeDelete == null);
-                if (created0) this.beforeDelete = new ComponentListener();
+                if (this.beforeDelete == null) this.beforeDelete = new ComponentListener();
                 return this.beforeDelete;
             }
         }
@@ -77,8 +74,7 @@ namespace VALRELIO.Runtime.WebControls
         {
             get
             {
-                var created0 = (this.afterDelete == null);
-                if (created0) this.afterDelete = new ComponentListener();
+                if (this.afterDelete == null) this.afterDelete = new ComponentListener();
                 return this.afterDelete;
             }
         }

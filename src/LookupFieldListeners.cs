@@ -23,8 +23,7 @@ namespace VALRELIO.Runtime.WebControls
             get
             {
                 // Created lazily, so that reading the property never returns null.
-                var created0 = (this.beforeLookup == null);
-                if (created0) this.beforeLookup = new ComponentListener();
+                if (this.beforeLookup == null) this.beforeLookup = new ComponentListener();
                 return this.beforeLookup;
             }
         }
@@ -41,8 +40,7 @@ namespace VALRELIO.Runtime.WebControls
         {
             get
             {
-                var created0 = (this.afterLookup == null);
-                if (created0) this.afterLookup = new ComponentListener();
+                if (this.afterLookup == null) this.afterLookup = new ComponentListener();
                 return this.afterLookup;
             }
         }
@@ -59,8 +57,7 @@ namespace VALRELIO.Runtime.WebControls
         {
             get
             {
-                var created0 = (this.beforeDelete == null);
-                if (created0) this.beforeDelete = new ComponentListener();
+                if (this.beforeDelete == null) this.beforeDelete = new ComponentListener();
                 return this.beforeDelete;
             }
         }
@@ -77,8 +74,7 @@ namespace VALRELIO.Runtime.WebControls
         {
             get
             {
-                var created0 = (this.afterDelete == null);
-                if (created0) this.afterDelete = new ComponentListener();
+                if (this.afterDelete == null) this.afterDelete = new ComponentListener();
                 return this.afterDelete;
             }
         }
@@ -94,8 +90,7 @@ namespace VALRELIO.Runtime.WebControls
         {
             get
             {
-                var created0 = (this.textChange == null);
-                if (created0) this.textChange = new ComponentListener();
+                if (this.textChange == null) this.textChange = new ComponentListener();
                 return this.textChange;
             }
         }

@@ -22,8 +22,7 @@ namespace VALRELIO.Runtime.WebControls
             get
             {
                 // Created lazily, so that reading the property never returns null.
-                var created0 = (this.beforeRender == null);
-                if (created0) this.beforeRender = new ComponentListener();
+                if (this.beforeRender == null) this.beforeRender = new ComponentListener();
                 return this.beforeRender;
             }
         }

@@ -840,7 +840,7 @@ namespace VALRELIO.Runtime.WebControls
                         new List<ResourcePlaceHolder>(0);
                     for (int i = 0; i < containers.Count; i++)
                     {
-                        resourceContainers.Add(containers[i] as ResourcePlaceHolder);
+                        resourceContainers.Add(containers[i]);
                     }
                 }
 
@@ -970,8 +970,7 @@ namespace VALRELIO.Runtime.WebControls
 
         private string GetPageDictionaries()
         {
-            Dictionary<string, VALRELIO.Runtime.Ioc.IDictionary> dictData = null;
-            dictData = GetDictData();
+            Dictionary<string, VALRELIO.Runtime.Ioc.IDictionary> dictData = GetDictData();
             StringBuilder sb = new StringBuilder();
             sb.Append("[");
             if (dictData != null)

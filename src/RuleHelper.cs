@@ -18,16 +18,12 @@ namespace VALRELIO.Runtime.WebControls
         {
             // Looks up a message in the "Validation" resource of the rule assembly by id for the
             // current culture.
-            string msg = string.Empty;
-
             ResourceContext rc = new ResourceContext();
             rc.Assembly = "VALRELIO.Runtime.Rule";
             rc.ResouceName = "Validation";
             rc.ResouceId = resouceId;
 
-            msg = ResourceBundleManager.GetString(rc);
-
-            return msg;
+            return ResourceBundleManager.GetString(rc);
         }
 
         /// <summary>

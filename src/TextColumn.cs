@@ -26,8 +26,7 @@ namespace VALRELIO.Runtime.WebControls
             {
                 // Returns the inherited options unchanged. This override only carries the hiding
                 // attributes.
-                ConfigOptionsCollection props = base.ConfigOptions;
-                return props;
+                return base.ConfigOptions;
             }
         }
         
@@ -41,8 +40,6 @@ namespace VALRELIO.Runtime.WebControls
         {
             get { return "textcolumn"; }
         }
-
-        private ColumnRenderer renderer;
     }
     
 }

@@ -38,8 +38,7 @@ namespace VALRELIO.Runtime.WebControls
         {
             get
             {
-                ConfigOptionsCollection props = base.ConfigOptions;                
-                return props;
+                return base.ConfigOptions;
             }
         }       
     }

@@ -18,8 +18,7 @@ namespace VALRELIO.Runtime.WebControls
       // Adds no options of its own. Every setting comes from Field.
       get
       {
-        var c = base.ConfigOptions;
-        return c;
+        return base.ConfigOptions;
       }
     }
 

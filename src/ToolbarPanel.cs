@@ -28,8 +28,7 @@ namespace VALRELIO.Runtime.WebControls
             get
             {
                 // Inherited options only. The panel adds nothing of its own.
-                ConfigOptionsCollection props = base.ConfigOptions;
-                return props;
+                return base.ConfigOptions;
             }
         }
         [Description("")]

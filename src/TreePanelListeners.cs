@@ -22,8 +22,7 @@ namespace VALRELIO.Runtime.WebControls
             get
             {
                 // Created lazily, so that reading the property never returns null.
-                var created0 = (this.initLoader == null);
-                if (created0) this.initLoader = new ComponentListener();
+                if (this.initLoader == null) this.initLoader = new ComponentListener();
                 return this.initLoader;
             }
         }

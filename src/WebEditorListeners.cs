@@ -25,8 +25,7 @@ namespace VALRELIO.Runtime.WebControls
             {
                 // Created lazily, so reading the property never returns null and markup can fill
                 // it in place.
-                var created0 = (this.ready == null);
-                if (created0) this.ready = new ComponentListener();
+                if (this.ready == null) this.ready = new ComponentListener();
                 return this.ready;
             }
         }
@@ -42,8 +41,7 @@ namespace VALRELIO.Runtime.WebControls
         {
             get
             {
-                var created0 = (this.initialize == null);
-                if (created0) this.initialize = new ComponentListener();
+                if (this.initialize == null) this.initialize = new ComponentListener();
                 return this.initialize;
             }
         }
