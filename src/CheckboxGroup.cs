@@ -109,15 +109,15 @@ namespace VALRELIO.Runtime.WebControls
             // be set first.
             get
             {
-                string strReturn = string.Empty;
+                string enumItems = string.Empty;
                 if (!string.IsNullOrEmpty(EnumType))
                 {
                     // The page's resource manager must be the type that provides
                     // GetCheckBoxGroupData. Otherwise the 'as' cast yields null and this call
                     // throws.
-                    strReturn = (ResourceManager as ResourceManager).GetCheckBoxGroupData(EnumType);
+                    enumItems = (ResourceManager as ResourceManager).GetCheckBoxGroupData(EnumType);
                 }
-                return strReturn;
+                return enumItems;
             }
         }
     }

@@ -20,11 +20,11 @@ namespace VALRELIO.Runtime.WebControls
             {
                 // The handler is attached on each read of the property, so every field added
                 // through the returned collection gets its data index synced.
-                var ec = base.Editor;
+                var editors = base.Editor;
 
-                ec.AfterItemAdd += new SingleItemCollection<Field>.AfterItemAddHandler(Editor_AfterItemAdd_SyncDataIndex);
+                editors.AfterItemAdd += new SingleItemCollection<Field>.AfterItemAddHandler(Editor_AfterItemAdd_SyncDataIndex);
                 
-                return ec;
+                return editors;
             }
         }
 

@@ -26,10 +26,10 @@ public class ColumnRenderer : Renderer
   {
     get
     {
-      var c = base.ConfigOptions;
+      var configOptions = base.ConfigOptions;
       // Raw mode: ArgValues is inserted into the script exactly as written.
-      c.Add("argValues", new ConfigOption("argValues", new SerializationOptions((JsonMode.Raw)), "", ArgValues));
-      return c;
+      configOptions.Add("argValues", new ConfigOption("argValues", new SerializationOptions((JsonMode.Raw)), "", ArgValues));
+      return configOptions;
     }
   }
   /// <summary>

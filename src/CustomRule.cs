@@ -88,10 +88,10 @@ namespace VALRELIO.Runtime.WebControls
             {
                 // Handler and Arguments are added after the base constraint options; keys must not
                 // reuse base names.
-                ConfigOptionsCollection customRuleCol = base.ConfigOptions;
-                customRuleCol.Add("handler", new ConfigOption("handler", new SerializationOptions("handler"), "", Handler));
-                customRuleCol.Add("arguments", new ConfigOption("arguments", new SerializationOptions("arguments"), "", Arguments));
-                return customRuleCol;
+                ConfigOptionsCollection configOptions = base.ConfigOptions;
+                configOptions.Add("handler", new ConfigOption("handler", new SerializationOptions("handler"), "", Handler));
+                configOptions.Add("arguments", new ConfigOption("arguments", new SerializationOptions("arguments"), "", Arguments));
+                return configOptions;
             }
         }
         #endregion

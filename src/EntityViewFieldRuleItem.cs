@@ -67,10 +67,10 @@ namespace VALRELIO.Runtime.WebControls
         {
             get
             {
-                ConfigOptionsCollection viewRuleItemCol = base.ConfigOptions;
+                ConfigOptionsCollection configOptions = base.ConfigOptions;
                 // The enum goes out lower-cased; renaming a member changes the client value.
-                viewRuleItemCol.Add("property", new ConfigOption("property", new SerializationOptions(JsonMode.ToLower), EntityViewFieldPropertyType.None, Property));
-                return viewRuleItemCol;
+                configOptions.Add("property", new ConfigOption("property", new SerializationOptions(JsonMode.ToLower), EntityViewFieldPropertyType.None, Property));
+                return configOptions;
             }
         }
         #endregion

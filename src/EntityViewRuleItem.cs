@@ -67,10 +67,10 @@ namespace VALRELIO.Runtime.WebControls
         {
             get
             {
-                ConfigOptionsCollection viewRuleItemCol = base.ConfigOptions;
+                ConfigOptionsCollection configOptions = base.ConfigOptions;
                 // The enum goes out lower-cased; None matches the default and is left out.
-                viewRuleItemCol.Add("property", new ConfigOption("property", new SerializationOptions(JsonMode.ToLower), EntityViewPropertyType.None, Property));
-                return viewRuleItemCol;
+                configOptions.Add("property", new ConfigOption("property", new SerializationOptions(JsonMode.ToLower), EntityViewPropertyType.None, Property));
+                return configOptions;
             }
         }
         #endregion

@@ -51,11 +51,11 @@ namespace VALRELIO.Runtime.WebControls
         {
             get
             {
-                ConfigOptionsCollection cc = base.ConfigOptions;
+                ConfigOptionsCollection configOptions = base.ConfigOptions;
                 // isNot is the property name the client receives.
-                cc.Add("isNot", new ConfigOption("isNot", new SerializationOptions("isNot"), false, this.IsNot));
+                configOptions.Add("isNot", new ConfigOption("isNot", new SerializationOptions("isNot"), false, this.IsNot));
 
-                return cc;
+                return configOptions;
             }
         }
         #endregion

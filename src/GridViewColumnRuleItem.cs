@@ -63,11 +63,11 @@ namespace VALRELIO.Runtime.WebControls
         {
             get
             {
-                ConfigOptionsCollection viewRuleItemCol = base.ConfigOptions;
+                ConfigOptionsCollection configOptions = base.ConfigOptions;
                 // Lower-cased enum name is sent, such as "hideable"; None is the default and is
                 // not written.
-                viewRuleItemCol.Add("property", new ConfigOption("property", new SerializationOptions(JsonMode.ToLower), GridViewColumnPropertyType.None, Property));
-                return viewRuleItemCol;
+                configOptions.Add("property", new ConfigOption("property", new SerializationOptions(JsonMode.ToLower), GridViewColumnPropertyType.None, Property));
+                return configOptions;
             }
         }
     }

@@ -65,11 +65,11 @@ namespace VALRELIO.Runtime.WebControls
         {
             get
             {
-                ConfigOptionsCollection viewRuleItemCol = base.ConfigOptions;
+                ConfigOptionsCollection configOptions = base.ConfigOptions;
                 // Sent as the lower-cased enum name, for example ColumnMenuEnable becomes
                 // "columnmenuenable"; renaming a member changes what the client receives.
-                viewRuleItemCol.Add("property", new ConfigOption("property", new SerializationOptions(JsonMode.ToLower), GridViewPropertyType.None, Property));
-                return viewRuleItemCol;
+                configOptions.Add("property", new ConfigOption("property", new SerializationOptions(JsonMode.ToLower), GridViewPropertyType.None, Property));
+                return configOptions;
             }
         }
         #endregion

@@ -9,7 +9,7 @@ namespace VALRELIO.Runtime.WebControls
     /// </summary>
     public class ImageFieldListeners : TriggerFieldListeners
     {
-        private ComponentListener beforeupload;
+        private ComponentListener beforeUpload;
 
         [Description(" ")]
         [NotifyParentProperty(true)]
@@ -23,8 +23,8 @@ namespace VALRELIO.Runtime.WebControls
             get
             {
                 // Created lazily, so that reading the property never returns null.
-                if (this.beforeupload == null) this.beforeupload = new ComponentListener();
-                return this.beforeupload;
+                if (this.beforeUpload == null) this.beforeUpload = new ComponentListener();
+                return this.beforeUpload;
             }
         }
 

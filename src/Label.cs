@@ -97,9 +97,9 @@ namespace VALRELIO.Runtime.WebControls
       get
       {
         // An unset value reads back as VerticalAlign.middle.
-        object textAlign = ViewState["VerticalAlign"];
-        if (textAlign != null)
-          return (VerticalAlign)textAlign;
+        object verticalAlign = ViewState["VerticalAlign"];
+        if (verticalAlign != null)
+          return (VerticalAlign)verticalAlign;
 
         return VerticalAlign.middle;
       }

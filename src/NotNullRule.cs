@@ -15,18 +15,18 @@ namespace VALRELIO.Runtime.WebControls
             get
             {
                 // A stored non-empty prompt is returned untouched.
-                string str = (string) base.ViewState["Prompt"] ?? "";
-                if (string.IsNullOrEmpty(str))
+                string prompt = (string) base.ViewState["Prompt"] ?? "";
+                if (string.IsNullOrEmpty(prompt))
                 {
-                    str = RuleHelper.GetRuleMsgByCurrentCulture("NOTNULL");
+                    prompt = RuleHelper.GetRuleMsgByCurrentCulture(RuleConst.NOTNULL);
                     // Unlike the other rules, there is no try/catch here, so a malformed "NOTNULL"
                     // resource string makes this getter throw.
-                    if (!string.IsNullOrEmpty(str))
+                    if (!string.IsNullOrEmpty(prompt))
                     {
-                        str = string.Format(str, this.PropertyAlias);
+                        prompt = string.Format(prompt, this.PropertyAlias);
                     }
                 }
-                return str;
+                return prompt;
             }
             set
             {

@@ -21,22 +21,22 @@ namespace VALRELIO.Runtime.WebControls
             {
                 // An explicitly set prompt always wins; the localized default is built only when
                 // none was stored or it was set to empty.
-                string str = (string) base.ViewState["Prompt"] ?? "";
-                if (string.IsNullOrEmpty(str))
+                string prompt = (string) base.ViewState["Prompt"] ?? "";
+                if (string.IsNullOrEmpty(prompt))
                 {
-                    str = RuleHelper.GetRuleMsgByCurrentCulture("NUMBER");
-                    if (!string.IsNullOrEmpty(str))
+                    prompt = RuleHelper.GetRuleMsgByCurrentCulture(RuleConst.NUMBER);
+                    if (!string.IsNullOrEmpty(prompt))
                     {
                         try
                         {
                             // The bound texts come from the helper. Which ones are filled depends
                             // on which bounds are set and on negation.
                             string[] promptParams = RuleHelper.FormatValidMessage<string>(this.UpperBound, this.Upper, this.LowerBound, this.Lower, this.IsNegated);
-                            str = RuleHelper.FormatLogicMessage(str, promptParams, this.PropertyAlias, this.IsNegated);
+                            prompt = RuleHelper.FormatLogicMessage(prompt, promptParams, this.PropertyAlias, this.IsNegated);
                         }
                         catch (Exception exception)
                         {
-                            str = "";
+                            prompt = "";
                             logger.WriteTraceLog(LogLevel.Error, string.Format("格式化【{0}】的字符串内容长度范围规则默认信息错误，请检查资源文件内容是否正确。系统错误信息如下\n\r{1}", this.PropertyAlias, exception.Message));
                         }
                     }
@@ -44,10 +44,10 @@ namespace VALRELIO.Runtime.WebControls
                     {
                         // A missing resource message also yields an empty prompt, so callers must
                         // tolerate "".
-                        str = "";
+                        prompt = "";
                     }
                 }
-                return str;
+                return prompt;
             }
             set
             {

@@ -46,23 +46,23 @@ namespace VALRELIO.Runtime.WebControls
         {
             get
             {
-                string str = (string) base.ViewState["Prompt"] ?? "";
-                if (string.IsNullOrEmpty(str))
+                string prompt = (string) base.ViewState["Prompt"] ?? "";
+                if (string.IsNullOrEmpty(prompt))
                 {
-                    str = RuleHelper.GetRuleMsgByCurrentCulture("PROPERTY_COMPARISION");
-                    if (!string.IsNullOrEmpty(str))
+                    prompt = RuleHelper.GetRuleMsgByCurrentCulture(RuleConst.PROPERTYCOMPARISON);
+                    if (!string.IsNullOrEmpty(prompt))
                     {
                         // The whole comparison phrase is pre-built from both aliases and the
                         // operator, so the resource string receives it as its single {0}.
                         string param = RuleHelper.FormatPropertyCompMsg(this.PropertyAlias, this.TargetPropertyAlias, this.ComparisonOperator);
-                        str = string.Format(str, param);
+                        prompt = string.Format(prompt, param);
                     }
                     else
                     {
-                        str = "";
+                        prompt = "";
                     }
                 }
-                return str;
+                return prompt;
             }
             set
             {

@@ -42,7 +42,7 @@ namespace VALRELIO.Runtime.WebControls
             }
         }
 
-        #region Initializtion
+        #region Initialization
 
         [Description("")]
         public QueryPlans() : base()
@@ -69,19 +69,19 @@ namespace VALRELIO.Runtime.WebControls
 		/// Walks nested filter groups depth first and registers only leaf Filter entries. Other
 		/// FilterBase kinds are skipped.
 		/// </summary>
-		private void RegisterFilterField(string ownerName, FilterBase filter)
+		private void RegisterFilterField(string dataSourceName, FilterBase filter)
 		{
 			if (filter is FilterGroup)
 			{
 				foreach (FilterBase childFilter in (filter as FilterGroup).Items)
 				{
 					// A cyclic group would recurse without end; groups must form a tree.
-					RegisterFilterField(ownerName, childFilter);
+					RegisterFilterField(dataSourceName, childFilter);
 				}
 			}
 			else if (filter is Filter)
 			{
-				(ResourceManager as ResourceManager).RegisterDataSourceType(ownerName + "#" + (filter as Filter).Name, (filter as Filter).Field);
+				(ResourceManager as ResourceManager).RegisterDataSourceType(dataSourceName + "#" + (filter as Filter).Name, (filter as Filter).Field);
 			}
 		}
         #endregion

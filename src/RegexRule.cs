@@ -40,23 +40,23 @@ namespace VALRELIO.Runtime.WebControls
         {
             get
             {
-                string str = (string) base.ViewState["Prompt"] ?? "";
-                if (string.IsNullOrEmpty(str))
+                string prompt = (string) base.ViewState["Prompt"] ?? "";
+                if (string.IsNullOrEmpty(prompt))
                 {
-                    str = RuleHelper.GetRuleMsgByCurrentCulture("REGEX");
-                    if (!string.IsNullOrEmpty(str))
+                    prompt = RuleHelper.GetRuleMsgByCurrentCulture(RuleConst.REGEX);
+                    if (!string.IsNullOrEmpty(prompt))
                     {
                         // Shown in JavaScript literal form, e.g. pattern "^\d+$" with options "i"
                         // gives "/^\d+$/i". Empty options leave a trailing slash.
                         string param = string.Format("/{0}/{1}", this.Pattern, this.Options);
-                        str = string.Format(str, this.PropertyAlias, param);
+                        prompt = string.Format(prompt, this.PropertyAlias, param);
                     }
                     else
                     {
-                        str = "";
+                        prompt = "";
                     }
                 }
-                return str;
+                return prompt;
             }
             set
             {

@@ -549,25 +549,25 @@ namespace VALRELIO.Runtime.WebControls
                 }
             }
 
-            bool isFind;
-            if (IsSupportedCulture(this.Locale, out isFind))
+            bool hasRegion;
+            if (IsSupportedCulture(this.Locale, out hasRegion))
             {
                 if (this.Locale == "en" || this.Locale == "en-US")
                 {
                     return;
                 }
-                string localeNmae;
-                if (isFind == false)
+                string localeName;
+                if (!hasRegion)
                 {
-                    localeNmae = this.Locale;
+                    localeName = this.Locale;
                 }
                 else
                 {
-                    localeNmae = this.Locale.Split('-')[0];
+                    localeName = this.Locale.Split('-')[0];
                 }
                 source.Append(string.Format(
 					"\t<script type=\"text/javascript\" src=\"{0}\"></script>\n",
-                    GetWebResourceUrl(GTPASSEMBLYSLUG + ".gtpnet.locale.gtpnet-lang-" + localeNmae + ".js")));
+                    GetWebResourceUrl(GTPASSEMBLYSLUG + ".gtpnet.locale.gtpnet-lang-" + localeName + ".js")));
             }
         }
 
@@ -718,9 +718,9 @@ namespace VALRELIO.Runtime.WebControls
         {
             string path = Path.GetDirectoryName(this.Page.Request.PhysicalPath);
             var regRelative = new Regex(@"\.\./");
-            var regroate = new Regex("/");
+            var regSlash = new Regex("/");
             string replace = regRelative.Replace(relativeFileName, "");
-            string s = regroate.Replace(replace, Path.DirectorySeparatorChar.ToString());
+            string s = regSlash.Replace(replace, Path.DirectorySeparatorChar.ToString());
 
             int len = relativeFileName.Length - s.Length;
             if (len > 0)
@@ -982,10 +982,10 @@ namespace VALRELIO.Runtime.WebControls
                         sb.Append("{");
                         sb.Append(string.Format("'dictid':'{0}'", item.Key));
                         sb.Append(",'dictData':[");
-                        foreach (VALRELIO.Runtime.Ioc.IDictionaryDataItem item2 in item.Value.RootDataItems)
+                        foreach (VALRELIO.Runtime.Ioc.IDictionaryDataItem rootItem in item.Value.RootDataItems)
                         {
                             sb.Append("{");
-                            AddDictionaryDataItemToList(item2, sb);
+                            AddDictionaryDataItemToList(rootItem, sb);
                             sb.Append("},");
                         }
 
@@ -1549,16 +1549,16 @@ namespace VALRELIO.Runtime.WebControls
                     info = MetadataEngineFactory.Engine.GetObject<IEntityInfo>(entityType);
                 if (info != null)
                 {
-                    string[] pnArr = propertyName.Split(new char[] { '.' }, 2);
-                    if( pnArr.Length>0)
+                    string[] nameParts = propertyName.Split(new char[] { '.' }, 2);
+                    if( nameParts.Length>0)
                     {
                         foreach( IPropertyInfo pInfo in info.GetAllProperties())
                         {
-                            if (string.Compare(pInfo.Name, pnArr[0], true) == 0)
+                            if (string.Compare(pInfo.Name, nameParts[0], true) == 0)
                             {
-                                if (pnArr.Length > 1)
+                                if (nameParts.Length > 1)
                                 {
-                                    property = GetEntityProperty(pInfo.DataType.ToString(), pnArr[1]);
+                                    property = GetEntityProperty(pInfo.DataType.ToString(), nameParts[1]);
                                     break;
                                 }
                                 else
@@ -2736,15 +2736,15 @@ namespace VALRELIO.Runtime.WebControls
             if (Dictionaries != null)
             {
                 dictData = new Dictionary<string, VALRELIO.Runtime.Ioc.IDictionary>();
-                VALRELIO.Runtime.Ioc.IDictionary dictory;
+                VALRELIO.Runtime.Ioc.IDictionary dictionary;
                 foreach (VALRELIO.Runtime.WebControls.Dictionary dict in Dictionaries)
                 {
                     if (!dictData.ContainsKey(dict.DictID))
                     {
-                        dictory = _dictService.GetDictionary(dict.DictID);
-                        if (dictory != null)
+                        dictionary = _dictService.GetDictionary(dict.DictID);
+                        if (dictionary != null)
                         {
-                            dictData.Add(dict.DictID, dictory);
+                            dictData.Add(dict.DictID, dictionary);
                         }
                     }
                 }

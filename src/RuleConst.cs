@@ -7,11 +7,11 @@ namespace VALRELIO.Runtime.WebControls
   class RuleConst
   {
     public const string ASSEMBLYNAME = "VALRELIO.Runtime.Rule";
-    public const string RESOUCENAME = "Validation";
+    public const string RESOURCENAME = "Validation";
 
     public const string DATETIMERANGE = "DATETIME_RANGE";
     public const string NUMBER = "NUMBER";
-    public const string PROPERTYCOMPARISION = "PROPERTY_COMPARISION";
+    public const string PROPERTYCOMPARISON = "PROPERTY_COMPARISION";
     public const string REGEX = "REGEX";
     public const string STRING = "STRING";
     public const string STRINGLENGTH = "STRING_LENGTH";

@@ -14,14 +14,14 @@ namespace VALRELIO.Runtime.WebControls
         /// <summary>
         /// 根据当前区域语言查消息资源
         /// </summary>
-        public static string GetRuleMsgByCurrentCulture(string resouceId)
+        public static string GetRuleMsgByCurrentCulture(string resourceId)
         {
             // Looks up a message in the "Validation" resource of the rule assembly by id for the
             // current culture.
             ResourceContext rc = new ResourceContext();
-            rc.Assembly = "VALRELIO.Runtime.Rule";
-            rc.ResouceName = "Validation";
-            rc.ResouceId = resouceId;
+            rc.Assembly = RuleConst.ASSEMBLYNAME;
+            rc.ResouceName = RuleConst.RESOURCENAME;
+            rc.ResouceId = resourceId;
 
             return ResourceBundleManager.GetString(rc);
         }
@@ -95,22 +95,22 @@ namespace VALRELIO.Runtime.WebControls
                 // re-matching text that was already rewritten.
                 Regex regex = new Regex(">=", RegexOptions.IgnoreCase | RegexOptions.Multiline);
 
-                bool isHandlerd1 = false;
-                bool isHandlerd2 = false;
+                bool isLowerHandled = false;
+                bool isUpperHandled = false;
 
                 if (regex.IsMatch(retVal[0]))
                 {
                     retVal[0] = "<" + regex.Replace(retVal[0], "");
-                    isHandlerd1 = true;
+                    isLowerHandled = true;
                 }
 
                 if (regex.IsMatch(retVal[1]))
                 {
                     retVal[1] = "<" + regex.Replace(retVal[1], "");
-                    isHandlerd2 = true;
+                    isUpperHandled = true;
                 }
 
-                if (isHandlerd2 && isHandlerd1)
+                if (isUpperHandled && isLowerHandled)
                 {
                     return retVal;
                 }
@@ -118,19 +118,19 @@ namespace VALRELIO.Runtime.WebControls
                 regex = new Regex("<=", RegexOptions.IgnoreCase | RegexOptions.Multiline);
 
                 // For example "1<=" becomes "<1" and "<=10" becomes ">10".
-                if (!isHandlerd1 && regex.IsMatch(retVal[0]))
+                if (!isLowerHandled && regex.IsMatch(retVal[0]))
                 {
                     retVal[0] = "<" + regex.Replace(retVal[0], "");
-                    isHandlerd1 = true;
+                    isLowerHandled = true;
                 }
 
-                if (!isHandlerd2 && regex.IsMatch(retVal[1]))
+                if (!isUpperHandled && regex.IsMatch(retVal[1]))
                 {
                     retVal[1] = ">" + regex.Replace(retVal[1], "");
-                    isHandlerd2 = true;
+                    isUpperHandled = true;
                 }
 
-                if (isHandlerd2 && isHandlerd1)
+                if (isUpperHandled && isLowerHandled)
                 {
                     return retVal;
                 }
@@ -138,18 +138,18 @@ namespace VALRELIO.Runtime.WebControls
                 regex = new Regex(">", RegexOptions.IgnoreCase | RegexOptions.Multiline);
 
                 // For example ">5" becomes "<=5".
-                if (!isHandlerd1 && regex.IsMatch(retVal[0]))
+                if (!isLowerHandled && regex.IsMatch(retVal[0]))
                 {
                     retVal[0] = "<=" + regex.Replace(retVal[0], "");
-                    isHandlerd1 = true;
+                    isLowerHandled = true;
                 }
 
-                if (!isHandlerd2 && regex.IsMatch(retVal[1]))
+                if (!isUpperHandled && regex.IsMatch(retVal[1]))
                 {
                     retVal[1] = "<=" + regex.Replace(retVal[1], "");
-                    isHandlerd2 = true;
+                    isUpperHandled = true;
                 }
-                if (isHandlerd2 && isHandlerd1)
+                if (isUpperHandled && isLowerHandled)
                 {
                     return retVal;
                 }
@@ -157,16 +157,16 @@ namespace VALRELIO.Runtime.WebControls
                 regex = new Regex("<", RegexOptions.IgnoreCase | RegexOptions.Multiline);
 
                 // For example "1<" becomes "<=1" and "<10" becomes ">=10".
-                if (!isHandlerd1 && regex.IsMatch(retVal[0]))
+                if (!isLowerHandled && regex.IsMatch(retVal[0]))
                 {
                     retVal[0] = "<=" + regex.Replace(retVal[0], "");
-                    isHandlerd1 = true;
+                    isLowerHandled = true;
                 }
 
-                if (!isHandlerd2 && regex.IsMatch(retVal[1]))
+                if (!isUpperHandled && regex.IsMatch(retVal[1]))
                 {
                     retVal[1] = ">=" + regex.Replace(retVal[1], "");
-                    isHandlerd2 = true;
+                    isUpperHandled = true;
                 }
             }
 
@@ -192,10 +192,10 @@ namespace VALRELIO.Runtime.WebControls
                 }
                 else
                 {
-                    string text = GetRuleMsgByCurrentCulture("OR_RELATION");
+                    string orText = GetRuleMsgByCurrentCulture(RuleConst.ORRELATION);
                     // A negated range reads as two conditions joined by the localized OR_RELATION
                     // text, for example "Age<1", the or-text, then "Age>10".
-                    retVal = string.Format(retVal, propertyAlias, string.Format("{0}{1}{2}{3}{4}", propertyAlias, content[0], text, propertyAlias, content[1]));
+                    retVal = string.Format(retVal, propertyAlias, string.Format("{0}{1}{2}{3}{4}", propertyAlias, content[0], orText, propertyAlias, content[1]));
                 }
             }
             else

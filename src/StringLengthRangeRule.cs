@@ -20,54 +20,54 @@ namespace VALRELIO.Runtime.WebControls
         {
             get
             {
-                string str = (string) base.ViewState["Prompt"] ?? "";
-                if (string.IsNullOrEmpty(str))
+                string prompt = (string) base.ViewState["Prompt"] ?? "";
+                if (string.IsNullOrEmpty(prompt))
                 {
-                    str = RuleHelper.GetRuleMsgByCurrentCulture("STRING_LENGTH");
-                    if (!string.IsNullOrEmpty(str))
+                    prompt = RuleHelper.GetRuleMsgByCurrentCulture(RuleConst.STRINGLENGTH);
+                    if (!string.IsNullOrEmpty(prompt))
                     {
                         // Element 0 and element 1 are each treated as optional below; an empty
                         // element means that side contributes no text.
-                        string[] strArray = RuleHelper.FormatValidMessage<int>(this.UpperBound, this.Upper, this.LowerBound, this.Lower, this.IsNegated);
-                        string param = RuleHelper.GetRuleMsgByCurrentCulture("LENGTH_NAME");
+                        string[] boundTexts = RuleHelper.FormatValidMessage<int>(this.UpperBound, this.Upper, this.LowerBound, this.Lower, this.IsNegated);
+                        string lengthName = RuleHelper.GetRuleMsgByCurrentCulture(RuleConst.LENGTHNAME);
                         try
                         {
                             // With both sides present, the plain rule joins them around the length
                             // word once (lower, word, upper). The negated rule repeats the word
                             // for each side, joined by the "or" text.
-                            if (!string.IsNullOrEmpty(strArray[0]) && !string.IsNullOrEmpty(strArray[1]))
+                            if (!string.IsNullOrEmpty(boundTexts[0]) && !string.IsNullOrEmpty(boundTexts[1]))
                             {
                                 if (!this.IsNegated)
                                 {
-                                    str = string.Format(str, this.PropertyAlias, string.Format("{0}{1}{2}", strArray[0], param, strArray[1]));
+                                    prompt = string.Format(prompt, this.PropertyAlias, string.Format("{0}{1}{2}", boundTexts[0], lengthName, boundTexts[1]));
                                 }
                                 else
                                 {
-                                    string msg = RuleHelper.GetRuleMsgByCurrentCulture("OR_RELATION");
-                                    str = string.Format(str, this.PropertyAlias, string.Format("{0}{1}{2}{3}{4}", param, strArray[0], msg, param, strArray[1]));
+                                    string orText = RuleHelper.GetRuleMsgByCurrentCulture(RuleConst.ORRELATION);
+                                    prompt = string.Format(prompt, this.PropertyAlias, string.Format("{0}{1}{2}{3}{4}", lengthName, boundTexts[0], orText, lengthName, boundTexts[1]));
                                 }
                             }
-                            else if (!string.IsNullOrEmpty(strArray[0]))
+                            else if (!string.IsNullOrEmpty(boundTexts[0]))
                             {
-                                str = string.Format(str, this.PropertyAlias, string.Format("{0}{1}", param, strArray[0]));
+                                prompt = string.Format(prompt, this.PropertyAlias, string.Format("{0}{1}", lengthName, boundTexts[0]));
                             }
-                            else if (!string.IsNullOrEmpty(strArray[1]))
+                            else if (!string.IsNullOrEmpty(boundTexts[1]))
                             {
-                                str = string.Format(str, this.PropertyAlias, string.Format("{0}{1}", param, strArray[1]));
+                                prompt = string.Format(prompt, this.PropertyAlias, string.Format("{0}{1}", lengthName, boundTexts[1]));
                             }
                         }
                         catch (Exception exception)
                         {
-                            str = "";
+                            prompt = "";
                             logger.WriteTraceLog(LogLevel.Error, string.Format("格式化【{0}】的字符串内容长度范围规则默认信息错误，请检查资源文件内容是否正确。系统错误信息如下\n\r{1}", this.PropertyAlias, exception.Message));
                         }
                     }
                     else
                     {
-                        str = "";
+                        prompt = "";
                     }
                 }
-                return str;
+                return prompt;
             }
             set
             {

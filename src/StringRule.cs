@@ -50,22 +50,22 @@ namespace VALRELIO.Runtime.WebControls
         {
             get
             {
-                string str = (string) base.ViewState["Prompt"] ?? "";
-                if (string.IsNullOrEmpty(str))
+                string prompt = (string) base.ViewState["Prompt"] ?? "";
+                if (string.IsNullOrEmpty(prompt))
                 {
-                    str = RuleHelper.GetRuleMsgByCurrentCulture("STRING");
-                    if (!string.IsNullOrEmpty(str))
+                    prompt = RuleHelper.GetRuleMsgByCurrentCulture(RuleConst.STRING);
+                    if (!string.IsNullOrEmpty(prompt))
                     {
                         // The default prompt names only the field; Value and Operator never appear
                         // in it.
-                        str = string.Format(str, this.PropertyAlias);
+                        prompt = string.Format(prompt, this.PropertyAlias);
                     }
                     else
                     {
-                        str = "";
+                        prompt = "";
                     }
                 }
-                return str;
+                return prompt;
             }
             set
             {

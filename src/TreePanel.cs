@@ -397,16 +397,16 @@ namespace VALRELIO.Runtime.WebControls
             // code share one collection.
             get
             {
-                if (this.iconitems == null)
+                if (this.iconItems == null)
                 {
-                    this.iconitems = new IconItemCollection();
+                    this.iconItems = new IconItemCollection();
                 }
 
-                return this.iconitems;
+                return this.iconItems;
             }
         }
 
-        private IconItemCollection iconitems; 
+        private IconItemCollection iconItems; 
         #endregion
 
 

@@ -46,12 +46,12 @@ namespace VALRELIO.Runtime.WebControls
         private bool IsFileModified(DateTime modifyDate)
         {
             bool fileModified = true;
-            string strModifiedDate = Request.Headers["If-Modified-Since"];
+            string ifModifiedSince = Request.Headers["If-Modified-Since"];
             DateTime clientModifyDate;
 
             // Parse header value if exist
-            if (strModifiedDate != null &&
-                DateTime.TryParse(strModifiedDate, out clientModifyDate))
+            if (ifModifiedSince != null &&
+                DateTime.TryParse(ifModifiedSince, out clientModifyDate))
             {
                 // The header parsed, so the file counts as unchanged unless it is newer. A missing
                 // or unparsable header means modified.

@@ -412,15 +412,15 @@ namespace Ext.Net
             return CultureInfo.CurrentUICulture.Name.Replace('-', '_');
         }
 
-        /// <summary>True for a culture that exists; isFind tells that its language part names the file.</summary>
-        protected bool IsSupportedCulture(string locale, out bool isFind)
+        /// <summary>True for a culture that exists; hasRegion tells that it names a region too, so its language part names the file.</summary>
+        protected bool IsSupportedCulture(string locale, out bool hasRegion)
         {
-            isFind = false;
+            hasRegion = false;
 
             try
             {
                 CultureInfo culture = CultureInfo.GetCultureInfo(locale);
-                isFind = !culture.IsNeutralCulture;
+                hasRegion = !culture.IsNeutralCulture;
                 return !culture.Equals(CultureInfo.InvariantCulture);
             }
             catch (ArgumentException)
