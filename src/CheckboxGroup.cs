@@ -45,7 +45,7 @@ namespace VALRELIO.Runtime.WebControls
 
         [JsonIgnore]
 
-        public override ConfigOptionsCollection ConfigOptions // ouverriden to hide it from html markup
+        public override ConfigOptionsCollection ConfigOptions // overridden to hide it from html markup
         {
             get
             {

@@ -52,7 +52,7 @@ namespace VALRELIO.Runtime.WebControls
         }
 
         /// <summary>
-        /// 实体名
+        /// 客户端类名
         /// </summary>
         [Description("")]
         [Category("0.About")]

@@ -42,7 +42,7 @@ namespace VALRELIO.Runtime.WebControls
         [System.Xml.Serialization.XmlIgnore]
 
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
-        public override ConfigOptionsCollection ConfigOptions // ouverriden to hide it from html markup
+        public override ConfigOptionsCollection ConfigOptions // overridden to hide it from html markup
         {
             get
             {

@@ -31,7 +31,7 @@ namespace VALRELIO.Runtime.WebControls
 
         [EditorBrowsable(EditorBrowsableState.Never)]
 
-        public override ConfigOptionsCollection ConfigOptions // ouverriden to hide it from html markup
+        public override ConfigOptionsCollection ConfigOptions // overridden to hide it from html markup
         {
             get
             {

@@ -37,8 +37,8 @@ namespace VALRELIO.Runtime.WebControls
             {
                 /*ComboBox Property*/
                 ConfigOptionsCollection config = base.ConfigOptions;
-                // Editable is always written with no serialization options, so the value is sent
-                // under its plain name.
+                // Editable has no serialization options, so it is sent under its plain name, and
+                // only when true.
                 config.Add("editable", new ConfigOption("editable", null, false, this.Editable));
                 // Uses this class's own Listeners, which hides the base property, so the handlers
                 // attached here are the ones sent.

@@ -8,7 +8,7 @@ using Ext.Net;
 namespace VALRELIO.Runtime.WebControls
 {
     /// <summary> 
-    /// JsonDataReader 是数据的出口，从服务器返回数据给组件。
+    /// JsonReader 是数据的出口，从服务器返回数据给组件。
     /// </summary> 
     [Meta]
     [Description(" ")]

@@ -19,7 +19,7 @@ namespace VALRELIO.Runtime.WebControls
                 if (string.IsNullOrEmpty(prompt))
                 {
                     prompt = RuleHelper.GetRuleMsgByCurrentCulture(RuleConst.NOTNULL);
-                    // Unlike the other rules, there is no try/catch here, so a malformed "NOTNULL"
+                    // Unlike the range rules, there is no try/catch here, so a malformed "NOTNULL"
                     // resource string makes this getter throw.
                     if (!string.IsNullOrEmpty(prompt))
                     {

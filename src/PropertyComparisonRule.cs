@@ -111,7 +111,7 @@ namespace VALRELIO.Runtime.WebControls
             get
             {
                 // Adds the comparison settings on top of the base options each time the getter
-                // runs. The second argument of ConfigOption is the default the library compares
+                // runs. The third argument of ConfigOption is the default the library compares
                 // against when deciding what to serialize.
                 Ext.Net.ConfigOptionsCollection configOptions = base.ConfigOptions;
                 configOptions.Add("propertyToCompare", new Ext.Net.ConfigOption("propertyToCompare", new Ext.Net.SerializationOptions("propertyToCompare"), "", this.PropertyToCompare));

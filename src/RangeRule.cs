@@ -42,7 +42,7 @@ namespace VALRELIO.Runtime.WebControls
         }
 
         /// <summary>
-        /// 实体名
+        /// 客户端类名
         /// </summary>
         [Description("")]
         [Category("0.About")]
@@ -87,7 +87,7 @@ namespace VALRELIO.Runtime.WebControls
         }
 
         /// <summary>
-        /// 0. 上限
+        /// 上限
         /// </summary>
         [Category("3.RangeRule")]
         [Description("上限")]

@@ -69,7 +69,7 @@ namespace VALRELIO.Runtime.WebControls
             }
         }
 
-        /// <summary>         ///  此对象所管理的State列表，这是个强类型对象。         /// </summary>
+        /// <summary>此对象所管理的State列表，这是个强类型对象。</summary>
         [NotifyParentProperty(true)]
         [ConfigOption("items", JsonMode.Raw)]
         [Category("8. States")]

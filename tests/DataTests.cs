@@ -2,7 +2,7 @@ using Xunit;
 
 namespace VALRELIO.Runtime.WebControls.Tests
 {
-    /// <summary>Jobs 8-10: data context, query plans and enum-bound fields take their data from metadata.</summary>
+    /// <summary>Data context, query plans and enum-bound fields take their data from metadata.</summary>
     public class DataTests
     {
         private static string Render(string page, string controls)

@@ -2,7 +2,7 @@ using Xunit;
 
 namespace VALRELIO.Runtime.WebControls.Tests
 {
-    /// <summary>Jobs 11-12: actions, buttons, menus, toolbars and the special fields give their client config.</summary>
+    /// <summary>Actions, buttons, menus, toolbars and the special fields give their client config.</summary>
     public class FieldTests
     {
         private const string Head = "<%@ Page Language=\"C#\" %>\n<%@ Register TagPrefix=\"ext\" Namespace=\"Ext.Net\" Assembly=\"Ext.Net\" %>\n<html><head runat=\"server\"><title>t</title></head><body><form runat=\"server\">\n<v:ResourceManager runat=\"server\" />";

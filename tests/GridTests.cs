@@ -2,7 +2,7 @@ using Xunit;
 
 namespace VALRELIO.Runtime.WebControls.Tests
 {
-    /// <summary>Job 13: grid columns, the column renderer, tree panels and the tree grid in the init script.</summary>
+    /// <summary>Grid columns, the column renderer, tree panels and the tree grid in the init script.</summary>
     public class GridTests
     {
         private const string Head = PageBootstrapTests.Head + "<v:ResourceManager runat=\"server\" />\n";

@@ -16,7 +16,7 @@ namespace Demo.Pages
 
 namespace VALRELIO.Runtime.WebControls.Tests
 {
-    /// <summary>Jobs 1-5: what ResourceManager writes into the page head, and .jsx caching.</summary>
+    /// <summary>What ResourceManager writes into the page head, and .jsx caching.</summary>
     public class PageBootstrapTests
     {
         public const string Head = "<%@ Page Language=\"C#\" %>\n<html><head runat=\"server\"><title>t</title></head><body><form runat=\"server\">\n";

@@ -2,7 +2,7 @@ using Xunit;
 
 namespace VALRELIO.Runtime.WebControls.Tests
 {
-    /// <summary>Jobs 6-7: validation rules and view rules reach the client with their prompts.</summary>
+    /// <summary>Validation rules and view rules reach the client with their prompts.</summary>
     public class RuleTests
     {
         private static string Render(string page, string items)

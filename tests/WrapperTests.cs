@@ -4,7 +4,7 @@ using Xunit;
 
 namespace VALRELIO.Runtime.WebControls.Tests
 {
-    /// <summary>Jobs 14-16: states, debugger, extend data and display icons (icon items: GridTests); the thin wrappers on one page; the view user controls.</summary>
+    /// <summary>States, debugger, extend data and display icons (icon items: GridTests); the thin wrappers on one page; the view user controls.</summary>
     public class WrapperTests
     {
         private const string Head = PageBootstrapTests.Head;

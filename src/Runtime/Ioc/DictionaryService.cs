@@ -1,4 +1,4 @@
-// Product runtime: the dictionary service, which gives the dictionaries of the metadata data file.
+// The dictionary service, which gives the dictionaries of the metadata data file.
 namespace VALRELIO.Runtime.Ioc
 {
     using System.Collections.Generic;

@@ -1,4 +1,4 @@
-// Product runtime: the service registry, with the dictionary service registered.
+// The service registry, with the dictionary service registered.
 namespace VALRELIO.Runtime.Ioc
 {
     using System;

@@ -1,4 +1,4 @@
-// Product runtime: localized message bundles shipped as embedded .resx resources.
+// Localized message bundles shipped as embedded .resx resources.
 namespace VALRELIO.Runtime.Resources
 {
     using System;

@@ -1,4 +1,4 @@
-// Product runtime: the base of the product's pages.
+// The base of the product's pages.
 namespace VALRELIO.Security
 {
     /// <summary>

@@ -1,4 +1,4 @@
-// Product runtime: the request's culture and the signed-in user's context.
+// The request's culture and the signed-in user's context.
 namespace VALRELIO.Runtime.Common.Context
 {
     using System.Globalization;

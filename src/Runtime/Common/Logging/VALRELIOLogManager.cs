@@ -1,4 +1,4 @@
-// Product runtime: logging to System.Diagnostics.Trace.
+// Logging to System.Diagnostics.Trace.
 namespace VALRELIO.Runtime.Common.Logging
 {
     using System.Diagnostics;

@@ -1,4 +1,4 @@
-// Product runtime: the metadata engine, which finds entities and enums by full name.
+// The metadata engine, which finds entities and enums by full name.
 namespace VALRELIO.Runtime.Metadata.Engine
 {
     /// <summary>

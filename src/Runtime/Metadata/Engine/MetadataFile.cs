@@ -1,4 +1,4 @@
-// Product runtime: reads the data file behind the metadata engine and the dictionary service.
+// Reads the data file behind the metadata engine and the dictionary service.
 //
 // The path is the appSettings key "VALRELIO.Runtime.Metadata.DataFile", by default
 // "~/App_Data/Metadata.xml"; "~/" is the site root, another relative path is taken from the

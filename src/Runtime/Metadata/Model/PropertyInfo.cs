@@ -1,4 +1,4 @@
-// Product runtime: the metadata model of entity properties and their data types.
+// The metadata model of entity properties and their data types.
 namespace VALRELIO.Runtime.Metadata.Model
 {
     /// <summary>

@@ -1,4 +1,4 @@
-// Product runtime: page UI controllers, which add page-specific entries to the client page context.
+// Page UI controllers, which add page-specific entries to the client page context.
 namespace VALRELIO.Runtime.WebUI.Controllers
 {
     using System;

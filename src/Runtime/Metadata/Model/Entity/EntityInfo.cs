@@ -1,4 +1,4 @@
-// Product runtime: the metadata model of entities.
+// The metadata model of entities.
 namespace VALRELIO.Runtime.Metadata.Model.Entity
 {
     using System.Collections.Generic;

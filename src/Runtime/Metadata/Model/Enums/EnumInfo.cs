@@ -1,4 +1,4 @@
-// Product runtime: the metadata model of enums and their localized item texts.
+// The metadata model of enums and their localized item texts.
 namespace VALRELIO.Runtime.Metadata.Model.Enums
 {
     using System;
