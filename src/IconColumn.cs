@@ -19,7 +19,8 @@ namespace VALRELIO.Runtime.WebControls
                 props.Add("align", new ConfigOption("align", new SerializationOptions("align"), Ext.Net.Alignment.Right, this.Align));
 
                 props.Add("displayType", new ConfigOption("displayType", new SerializationOptions("displayType"), DisplayType.Image, this.DisplayType));
-                // Raw JSON, like the combo, so the client gets the icon list as an array of icon configs.
+                // Raw JSON, like the combo, so the client gets the icon list as an array of icon
+                // configs.
                 props.Add("displayIcons", new ConfigOption("displayIcons", new SerializationOptions("displayIcons", JsonMode.Raw), null, this.DisplayIcons));
                 return props;
             }
